@@ -1,0 +1,17 @@
+using System;
+
+namespace Model.Enum
+{
+    /// <summary>
+    /// 提示窗体
+    /// </summary>
+    public enum E_MessageBox
+    {
+        /// <summary>
+        /// CAUTION is 0 and is therefore the default value of the enum.
+        /// </summary>
+        CAUTION = 0,
+        ERROR,
+        ACCEPT
+    }
+}
