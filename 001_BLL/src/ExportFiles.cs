@@ -13,7 +13,7 @@ using CommonUnit.ControlUnit.Language;
 using System.Runtime.InteropServices;
 using System.Diagnostics;
 using System.Data.OleDb;
-using DAL.Sqlite;
+using LogUnit = CommonUnit.LogUnit;
 
 namespace BLL
 {

@@ -11,7 +11,6 @@ using Model.Enum;
 using System.Data;
 using System.Data.OleDb;
 using CommonUnit.ControlUnit.Language;
-using CommonUnit.PubParameterUnit;
 
 namespace BLL
 {

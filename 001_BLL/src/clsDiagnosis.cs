@@ -233,7 +233,7 @@ namespace BLL
                 // run.
                 foreach (ConfigTree item in lstConfigTree)
                 {
-                    if (item.SystemModelEnum != E_SystemModel.RC)
+                    if (item.SystemModelEnum != E_SystemModel.RHS)
                     {
                         Logs.LogInfo("不是热回收机型，无法进行冷媒诊断测试！");
                         string strRC = LanguageUnit.GetLanguageErrorMessage("2501");

@@ -3,6 +3,7 @@ using CommonUnit;
 using DAL;
 using Model.Enum;
 using System.Data;
+using LogUnit = CommonUnit.LogUnit;
 
 namespace BLL
 {

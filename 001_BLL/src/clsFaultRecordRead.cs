@@ -528,7 +528,7 @@ namespace BLL {
                             int intReceiveSystemModel = byteSystem[0x22];
                             // The model from the frame (byte 0x22) is only consulted when the
                             // configured model is unknown.
-                            int intSystemModel = (PubParameterUnit.G_SystemConfig.CModel == E_SystemModel.E_SystemModel_Unknow) ? funMatchSystemModel(intReceiveSystemModel) : ((int)PubParameterUnit.G_SystemConfig.CModel);
+                            int intSystemModel = (PubParameterUnit.G_SystemConfig.CModel == E_SystemModel.AUTO) ? funMatchSystemModel(intReceiveSystemModel) : ((int)PubParameterUnit.G_SystemConfig.CModel);
                             rbSystem.Type = PubParameterUnit.listOutType.SingleOrDefault<Languages>(p => p.Code == "2").Name;
                             rbSystem.Modeoperationpriority = byteSystem[0x1c].ToString();
                             continue;
@@ -674,7 +674,7 @@ namespace BLL {
                             rhsOutDoor.Tc = PubMethodUnit.TemperatureConversion(PubParameterUnit.G_TemperatureType, (double)funGetTempByType(byteODU[20] - 0x19)).ToString();
                             rhsOutDoor.Te = PubMethodUnit.TemperatureConversion(PubParameterUnit.G_TemperatureType, (double)funGetTempByType(byteODU[0x15] - 0x19)).ToString();
                             rhsOutDoor.Tf = PubMethodUnit.TemperatureConversion(PubParameterUnit.G_TemperatureType, (double)funGetTempByType(byteODU[0x13] - 0x19)).ToString();
-                            int intTon = clsHPToTon.funGetTonProperty(byteODU[0x18], E_SystemModel.E_SystemModel_RHS.ToString());
+                            int intTon = clsHPToTon.funGetTonProperty(byteODU[0x18], E_SystemModel.RHS.ToString());
                             rhsOutDoor.TotalTon = intTon.ToString();
                             // ODU entities take on/off and fault data from the dictionary in
                             // arrival order, so the nth valid frame gets unit n's bits even if an
@@ -765,7 +765,7 @@ namespace BLL {
                                 strINV2RPS = rbOutDoor.INV2RPS;
                                 strODUFanStatic = (byteODU[0x1a] & 3).ToString();
                             }
-                            int intTon = clsHPToTon.funGetTonProperty(byteODU[0x18], E_SystemModel.E_SystemModel_RBHP.ToString());
+                            int intTon = clsHPToTon.funGetTonProperty(byteODU[0x18], E_SystemModel.RB.ToString());
                             intTotalTon += Convert.ToInt32(intTon);
                             rbOutDoor.TotalTon = intTon.ToString();
                             listRBOutDoor.Add(rbOutDoor);
@@ -806,7 +806,7 @@ namespace BLL {
                             xdlOutDoor.SV4 = (funGetByteBit(byteODU[0x22], 3) == 1) ? "ON" : "OFF";
                             xdlOutDoor.SV5 = (funGetByteBit(byteODU[0x22], 4) == 1) ? "ON" : "OFF";
                             xdlOutDoor.SV6 = (funGetByteBit(byteODU[0x22], 5) == 1) ? "ON" : "OFF";
-                            int intTon = clsHPToTon.funGetTonProperty(byteODU[0x18], E_SystemModel.E_SystemModel_RBHP.ToString());
+                            int intTon = clsHPToTon.funGetTonProperty(byteODU[0x18], E_SystemModel.RB.ToString());
                             xdlOutDoor.TotalTon = intTon.ToString();
                             if ((((((xdlOutDoor.Address == "96") || (xdlOutDoor.Address == "100")) || (xdlOutDoor.Address == "104")) || (xdlOutDoor.Address == "108")) || (xdlOutDoor.Address == "112")) || (((xdlOutDoor.Address == "116") || (xdlOutDoor.Address == "120")) || (xdlOutDoor.Address == "124"))) {
                                 strTc = xdlOutDoor.Tc.ToString();
@@ -841,9 +841,9 @@ namespace BLL {
                                 Tm1 = PubMethodUnit.TemperatureConversion(PubParameterUnit.G_TemperatureType, (double)funGetTempByType((float)((byteMS[10] - 30) / 2))).ToString(),
                                 Tm2 = PubMethodUnit.TemperatureConversion(PubParameterUnit.G_TemperatureType, (double)funGetTempByType((float)((byteMS[11] - 30) / 2))).ToString(),
                                 Tm3 = PubMethodUnit.TemperatureConversion(PubParameterUnit.G_TemperatureType, (double)funGetTempByType((float)((byteMS[12] - 30) / 2))).ToString(),
-                                Tps1 = funGetTempByType(clsMSFind.funGetMSTpsProperty((float)byteMS[7], "HIGT")).ToString(),
-                                Tps2 = funGetTempByType(clsMSFind.funGetMSTpsProperty((float)byteMS[8], "HIGT")).ToString(),
-                                Tps3 = funGetTempByType(clsMSFind.funGetMSTpsProperty((float)byteMS[9], "HIGT")).ToString(),
+                                Tps1 = funGetTempByType(clsMSFind.funGetMSTpsProperty((int)byteMS[7], "HIGT")).ToString(),
+                                Tps2 = funGetTempByType(clsMSFind.funGetMSTpsProperty((int)byteMS[8], "HIGT")).ToString(),
+                                Tps3 = funGetTempByType(clsMSFind.funGetMSTpsProperty((int)byteMS[9], "HIGT")).ToString(),
                                 ACSH = PubMaths.GetACSH(strT6, strTe),
                                 SSH = PubMaths.GetSSH(strT7, strTe, "1"),
                                 DSH = PubMaths.GetSJPQGRD(strT71, strT72, strT73, strTc, strINV1RPS, strINV2RPS, strINV3RPS),

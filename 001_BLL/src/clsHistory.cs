@@ -9,6 +9,7 @@ namespace BLL
     using System.Data;
     using System.Data.SQLite;
     using System.Runtime.Remoting.Messaging;
+    using LogUnit = CommonUnit.LogUnit;
 
     /// <summary>
     /// Loads a history database and keeps its configuration and the current frame's rows in static
@@ -131,7 +132,7 @@ namespace BLL
             {
                 // Message 115 is shown and the UI is returned to its previous state whenever any
                 // check in ImDB failed.
-                string strMessage = ControlUnit.Language.LanguageUnit.GetLanguageErrorMessage("115");
+                string strMessage = CommonUnit.ControlUnit.Language.LanguageUnit.GetLanguageErrorMessage("115");
                 PubMethodUnit.ShowMessageBox(E_MessageBox.提示, strMessage);
                 PublicAPI.ReturnUIApp();
                 PubParameterUnit.ImDBresult = false;
@@ -802,7 +803,7 @@ namespace BLL
                             #region 混合运转
                             outDoorEntity.ODURunModel = systemEntity.RM;
                             // In a one-to-N system, T3A and T3C are both taken from CT.
-                            if (m_dicSystemAddress["SYSTEM"][0].SystemModelEnum == E_SystemModel.一拖N)
+                            if (m_dicSystemAddress["SYSTEM"][0].SystemModelEnum == E_SystemModel.RHS)
                             {
                                 outDoorEntity.T3A = outDoorEntity.CT;
                                 outDoorEntity.T3C = outDoorEntity.CT;

@@ -15,6 +15,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
+using LogUnit = CommonUnit.LogUnit;
 
 namespace BLL
 {
@@ -374,7 +375,7 @@ namespace BLL
                             int intSystemModel = bytReceive[34];
 
                             int intSetSystemModel;
-                            if (PubParameterUnit.G_SystemConfig.CModel == E_SystemModel.Auto)
+                            if (PubParameterUnit.G_SystemConfig.CModel == E_SystemModel.AUTO)
                             {
                                 intSetSystemModel = funMatchSystemModel(intSystemModel);
                             }
@@ -556,7 +557,7 @@ namespace BLL
                         int intSetSystemModel = 0;
                         //如果时分析则需要解析相应的系统模式
                         #region
-                        if (PubParameterUnit.G_SystemConfig.CModel == E_SystemModel.Auto)
+                        if (PubParameterUnit.G_SystemConfig.CModel == E_SystemModel.AUTO)
                         {
                             intSetSystemModel = funMatchSystemModel(intSystemModel);
                         }
@@ -612,7 +613,7 @@ namespace BLL
                         ctSystem.Preheat2Int = m_intPreheat2;
 
                         // Only 制热结构 systems are probed for MS modules.
-                        if (m_intSystemModel == (int)E_SystemModel.制热结构)
+                        if (m_intSystemModel == (int)E_SystemModel.RHS)
                         {
                             boolIsLast = true;
                         }
@@ -1306,7 +1307,7 @@ namespace BLL
                         // fixed during addressing.
                         int intSMEEV = bytReceive[34];
                         int intSetSystemModelByBalancePoint;
-                        if (PubParameterUnit.G_SystemConfig.CModel == E_SystemModel.Auto)
+                        if (PubParameterUnit.G_SystemConfig.CModel == E_SystemModel.AUTO)
                         {
                             intSetSystemModelByBalancePoint = funMatchSystemModel(intSMEEV);
                         }
@@ -1467,7 +1468,7 @@ namespace BLL
                             odeODU.CT = funGetTempByType(funGetTempM2A50(bytReceive[8])).ToString();
 
                             // In 制热结构 systems T3A and T3C are not read separately; they copy CT.
-                            if (m_dicSystemAddress["SYSTEM"][0].SystemModelEnum == E_SystemModel.制热结构)//制热结构时，T3与CT一致
+                            if (m_dicSystemAddress["SYSTEM"][0].SystemModelEnum == E_SystemModel.RHS)//制热结构时，T3与CT一致
                             {
                                 odeODU.T3A = odeODU.CT;
                                 odeODU.T3C = odeODU.CT;
@@ -1504,7 +1505,7 @@ namespace BLL
                             // 制冷结构 stores SPS in bits 2..3 and MutSta in bits 0..1 of byte 26; the
                             // other models swap them. For example, 0x09 gives SPS 2 and MutSta 1
                             // in 制冷结构, and SPS 1 and MutSta 2 otherwise.
-                            if (m_dicSystemAddress["SYSTEM"][0].SystemModelEnum == E_SystemModel.制冷结构)
+                            if (m_dicSystemAddress["SYSTEM"][0].SystemModelEnum == E_SystemModel.RB)
                             {
                                 odeODU.SPS = ((bytReceive[26] & 0X0C) / 4).ToString();
                                 odeODU.MutSta = (bytReceive[26] & 0X03).ToString();
@@ -1574,7 +1575,7 @@ namespace BLL
 
                             // As with SPS, SV1 and SV7 swap bits 0 and 6 between 制冷结构 and the
                             // other models.
-                            if (m_dicSystemAddress["SYSTEM"][0].SystemModelEnum == E_SystemModel.制冷结构)
+                            if (m_dicSystemAddress["SYSTEM"][0].SystemModelEnum == E_SystemModel.RB)
                             {
                                 odeODU.SV1 = funGetByteBit(bytReceive[34], 6) == (int)E_YOrN.Y ? E_OnOff.ON.ToString() : E_OnOff.OFF.ToString();
                                 odeODU.SV7 = funGetByteBit(bytReceive[34], 0) == (int)E_YOrN.Y ? E_OnOff.ON.ToString() : E_OnOff.OFF.ToString();
@@ -1628,7 +1629,7 @@ namespace BLL
                             #region 计算SV并修改SV的切换规则
                             // SV fields are filled only for 制热结构, and only when RM is at or above
                             // 供热. 供热, 除霜 and 供热回油 use model_c; higher modes use model_e.
-                            if (seSystemEntity.ODUTs == (int)E_SystemModel.制热结构)
+                            if (seSystemEntity.ODUTs == (int)E_SystemModel.RHS)
                             {
                                 int intDefrostAndReoil = (seSystemEntity.Defrosting == 1 || seSystemEntity.RO == 1) ? 1 : 0;   //1为特殊标识
 
@@ -1691,7 +1692,7 @@ namespace BLL
                             // Inverter count by model. In 制热结构 it is 3 above 24 HP; at 24 HP or
                             // below it is 2 for 12..20 ton and 1 otherwise. In 制冷结构 it is 2 from
                             // 14 HP up. In 热回收结构 it is 1.
-                            if (seSystemEntity.ODUTs == (int)E_SystemModel.制热结构)
+                            if (seSystemEntity.ODUTs == (int)E_SystemModel.RHS)
                             {
                                 if (Convert.ToInt32(odeODU.MHP) <= 24)
                                 {
@@ -1700,7 +1701,7 @@ namespace BLL
                                 else
                                     odeODU.INVCount = 3;
                             }
-                            else if (seSystemEntity.ODUTs == (int)E_SystemModel.制冷结构)
+                            else if (seSystemEntity.ODUTs == (int)E_SystemModel.RB)
                             {
                                 odeODU.INVCount = Convert.ToInt32(odeODU.MHP) >= 14 ? 2 : 1;
                                 // A single-inverter 制冷结构 unit has its second-compressor fields set
@@ -1713,7 +1714,7 @@ namespace BLL
                                     odeODU.T72 = null;
                                 }
                             }
-                            else if (seSystemEntity.ODUTs == (int)E_SystemModel.热回收结构)
+                            else if (seSystemEntity.ODUTs == (int)E_SystemModel.XDL)
                             {
                                 odeODU.INVCount = 1;
                             }
@@ -3297,11 +3298,11 @@ namespace BLL
                 {
                     // The export ODU table depends on the model. Models other than these three get
                     // no insert head.
-                    if (m_intSystemModel == (int)E_SystemModel.制热结构)
+                    if (m_intSystemModel == (int)E_SystemModel.RHS)
                         strReturnValue.Append(m_strDBInsertExportRHSODU);
-                    else if (m_intSystemModel == (int)E_SystemModel.制冷结构)
+                    else if (m_intSystemModel == (int)E_SystemModel.RB)
                         strReturnValue.Append(m_strDBInsertExportRBODU);
-                    else if (m_intSystemModel == (int)E_SystemModel.热回收结构)
+                    else if (m_intSystemModel == (int)E_SystemModel.XDL)
                         strReturnValue.Append(m_strDBInsertExportXDLODU);
                 }
                 else
@@ -3309,7 +3310,7 @@ namespace BLL
                     strOneInsertString = " union all";
                 }
                 #endregion 完成
-                if (m_intSystemModel == (int)E_SystemModel.制热结构)
+                if (m_intSystemModel == (int)E_SystemModel.RHS)
                     strOneInsertString += "  select null," +
                             odeEntity.FrameNo + ",'" + odeEntity.Date.ToString("s") + "'," + odeEntity.RefSys_Address + "," + odeEntity.Address +
                             ",'" + strSCS + "','" + odeEntity.ODUTon +
@@ -3342,7 +3343,7 @@ namespace BLL
                             "','" + odeEntity.SV4 + "','" + odeEntity.SV5 + "','" +
                             odeEntity.SV6 + "','" + odeEntity.SV7 + "','" + odeEntity.SV8 + "','" + odeEntity.ST1Sta + "'";
 
-                else if (m_intSystemModel == (int)E_SystemModel.制冷结构)
+                else if (m_intSystemModel == (int)E_SystemModel.RB)
                     strOneInsertString += "  select null," +
                             odeEntity.FrameNo + ",'" + odeEntity.Date.ToString("s") + "'," + odeEntity.RefSys_Address + "," + odeEntity.Address +
                             ",'" + strSCS + "','" + odeEntity.ODUTon +
@@ -3370,7 +3371,7 @@ namespace BLL
                             "','" + odeEntity.EXV1 + "','" + odeEntity.EXV2 +
                             "','" + odeEntity.SV4 + "','" + odeEntity.SV7 + "','" + odeEntity.ST1Sta + "' ";
 
-                else if (m_intSystemModel == (int)E_SystemModel.热回收结构)
+                else if (m_intSystemModel == (int)E_SystemModel.XDL)
                     strOneInsertString += "  select null," +
                             odeEntity.FrameNo + ",'" + odeEntity.Date.ToString("s") + "'," + odeEntity.RefSys_Address + "," + odeEntity.Address +
                             ",'" + strSCS + "','" + odeEntity.ODUTon +
@@ -3735,18 +3736,18 @@ namespace BLL
             int intSelect = -1;
             switch (intReceiveSystemModel)
             {
-                case (int)E_SystemModel.制热结构:
-                    intSelect = (int)E_SystemModel.制热结构;
+                case (int)E_SystemModel.RHS:
+                    intSelect = (int)E_SystemModel.RHS;
                     break;
-                case (int)E_SystemModel.制冷结构:
-                    intSelect = (int)E_SystemModel.制冷结构;
+                case (int)E_SystemModel.RB:
+                    intSelect = (int)E_SystemModel.RB;
                     break;
                 // The raw code 8 maps to 热回收结构, while a raw value equal to 热回收结构 maps to MSModel,
                 // so raw values and enum values are not the same thing here.
                 case 8:
-                    intSelect = (int)E_SystemModel.热回收结构;
+                    intSelect = (int)E_SystemModel.XDL;
                     break;
-                case (int)E_SystemModel.热回收结构:
+                case (int)E_SystemModel.XDL:
                     intSelect = (int)E_SystemModel.MSModel;
                     break;
 
@@ -3755,7 +3756,7 @@ namespace BLL
             // Any raw code not listed falls back to 制热结构, so this method never returns -1.
             if (intSelect == -1)
             {
-                intSelect = (int)E_SystemModel.制热结构;
+                intSelect = (int)E_SystemModel.RHS;
             }
 
             return intSelect;

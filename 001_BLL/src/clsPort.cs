@@ -8,6 +8,7 @@ using CommonUnit.ControlUnit.Language;
 using System.Threading;
 using Model.Enum;
 using Model;
+using LogUnit = CommonUnit.LogUnit;
 
 
 namespace BLL

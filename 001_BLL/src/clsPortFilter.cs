@@ -4,6 +4,7 @@ using System.IO.Ports;
 using CommonUnit;
 using CommonUnit.ControlUnit.Language;
 using Model.Enum;
+using LogUnit = CommonUnit.LogUnit;
 
 namespace BLL
 {

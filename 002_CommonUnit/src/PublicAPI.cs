@@ -4,10 +4,8 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Model.Struct;
-using Model.Table;
 
 using Model.Enum;
-using Model.Object;
 using System.Collections.Generic;
 using CommonUnit.ControlUnit.Language;
 

@@ -3,6 +3,7 @@ using System.Text;
 using System.Data.SQLite;
 using System.Data;
 using CommonUnit;
+using LogUnit = CommonUnit.LogUnit;
 
 namespace DAL
 {

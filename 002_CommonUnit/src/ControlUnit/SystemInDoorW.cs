@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using BLL;
 using Model.Entity;
 using Model.Enum;
 
@@ -253,34 +252,34 @@ namespace CommonUnit.ControlUnit
             {
                 this.clickFlag = true;
                 this.inDoorBtn.BackgroundImage = this.clickBackgroundImage;
-                bool isExist = BLLCommon.PubParameterUnit.G_SelectSystemInDoorList.ContainsKey(this._address);//三系统专用室内机列表
-                if (!isExist) BLLCommon.PubParameterUnit.G_SelectSystemInDoorList.Add(this._address, this);
+                bool isExist = PubParameterUnit.G_SelectSystemInDoorList.ContainsKey(this._address);//三系统专用室内机列表
+                if (!isExist) PubParameterUnit.G_SelectSystemInDoorList.Add(this._address, this);
                 //发送跟主机室内机相关的消息
-                BLL.PublicAPI.NoSelectODUInfo();
+                PublicAPI.NoSelectODUInfo();
             }
             else
             {
                 this.clickFlag = false;
                 this.inDoorBtn.BackgroundImage = this.backgroundImage;
-                bool isExist = BLLCommon.PubParameterUnit.G_SelectSystemInDoorList.ContainsKey(this._address);
-                if (isExist) BLLCommon.PubParameterUnit.G_SelectSystemInDoorList.Remove(this._address);
+                bool isExist = PubParameterUnit.G_SelectSystemInDoorList.ContainsKey(this._address);
+                if (isExist) PubParameterUnit.G_SelectSystemInDoorList.Remove(this._address);
             }
             //三系统更新导购界面设定温度值与界面管脚开关信息
-            BLL.PublicAPI.SystemUpdateInDoorSettingTemp();
+            PublicAPI.SystemUpdateInDoorSettingTemp();
         }
         //发送系统室内机信息
         private void SendMessageInDoorInfo()
         {
             // One selected unit sends its address. None or two sends the empty selection. Three or
             // more sends nothing.
-            if (BLLCommon.PubParameterUnit.G_SelectSystemInDoorList.Count == 1)//如果是一个则显示可单独设定室内机的信息
+            if (PubParameterUnit.G_SelectSystemInDoorList.Count == 1)//如果是一个则显示可单独设定室内机的信息
             {
                 //发送选中的地址
-                BLL.PublicAPI.SelectODUInfo(BLLCommon.PubParameterUnit.G_SelectSystemInDoorList.First().Key);
+                PublicAPI.SelectODUInfo(PubParameterUnit.G_SelectSystemInDoorList.First().Key);
             }
-            else if (BLLCommon.PubParameterUnit.G_SelectSystemInDoorList.Count <= 2)//发送为空
+            else if (PubParameterUnit.G_SelectSystemInDoorList.Count <= 2)//发送为空
             {
-                BLL.PublicAPI.NoSelectODUInfo();
+                PublicAPI.NoSelectODUInfo();
             }
         }
         /// <summary>
@@ -295,22 +294,22 @@ namespace CommonUnit.ControlUnit
                 {
                     this.clickFlag = false;
                     this.inDoorBtn.BackgroundImage = this.backgroundImage;
-                    bool isExist = BLLCommon.PubParameterUnit.G_SelectSystemInDoorList.ContainsKey(this._address);
-                    if (isExist) BLLCommon.PubParameterUnit.G_SelectSystemInDoorList.Remove(this._address);
+                    bool isExist = PubParameterUnit.G_SelectSystemInDoorList.ContainsKey(this._address);
+                    if (isExist) PubParameterUnit.G_SelectSystemInDoorList.Remove(this._address);
                     SendMessageInDoorInfo();
                     // This runs only on deselect, after the selection message has gone out.
-                    BLL.PublicAPI.SystemUnSelectAll();
+                    PublicAPI.SystemUnSelectAll();
                 }
                 else
                 {
                     this.clickFlag = true;
                     this.inDoorBtn.BackgroundImage = this.clickBackgroundImage;
-                    bool isExist = BLLCommon.PubParameterUnit.G_SelectSystemInDoorList.ContainsKey(this._address);
-                    if (!isExist) BLLCommon.PubParameterUnit.G_SelectSystemInDoorList.Add(this._address, this);
+                    bool isExist = PubParameterUnit.G_SelectSystemInDoorList.ContainsKey(this._address);
+                    if (!isExist) PubParameterUnit.G_SelectSystemInDoorList.Add(this._address, this);
                     SendMessageInDoorInfo();
                 }
                 //三系统更新导购界面设定温度值与界面管脚开关信息
-                BLL.PublicAPI.SystemUpdateInDoorSettingTemp();
+                PublicAPI.SystemUpdateInDoorSettingTemp();
             }
         }
 
@@ -333,7 +332,7 @@ namespace CommonUnit.ControlUnit
                 // after it to switch to the selected variant. It matches on the entity's address,
                 // so it only finds the tile when that string equals the Address used when
                 // selecting.
-                if (BLLCommon.PubParameterUnit.G_SelectSystemInDoorList.ContainsKey(inDoorEntity.Address.ToString()))
+                if (PubParameterUnit.G_SelectSystemInDoorList.ContainsKey(inDoorEntity.Address.ToString()))
                 {
                     try
                     {
@@ -447,7 +446,7 @@ namespace CommonUnit.ControlUnit
                                 this.isChangeState = true;
                                 this.ShowBackground(this.OFFStatusBackground, this.OFFClickBackgroundImageList, (Model.Enum.E_InDoorModel)this.index);
                             }
-                            if (BLLCommon.PubParameterUnit.G_SelectSystemInDoorList.ContainsKey(inDoorEntity.Address.ToString()))
+                            if (PubParameterUnit.G_SelectSystemInDoorList.ContainsKey(inDoorEntity.Address.ToString()))
                             {
                                 try
                                 {
@@ -477,7 +476,7 @@ namespace CommonUnit.ControlUnit
                                 this.isChangeState = true;
                                 this.ShowBackground(this.ONbackgroundImageList, this.ClickbackgroundImageList, (Model.Enum.E_InDoorModel)this.index);
                             }
-                            if (BLLCommon.PubParameterUnit.G_SelectSystemInDoorList.ContainsKey(inDoorEntity.Address.ToString()))
+                            if (PubParameterUnit.G_SelectSystemInDoorList.ContainsKey(inDoorEntity.Address.ToString()))
                             {
                                 try
                                 {
@@ -508,7 +507,7 @@ namespace CommonUnit.ControlUnit
                                 this.isChangeState = true;
                                 this.ShowBackground(this.OFFStatusBackground, this.OFFClickBackgroundImageList, (Model.Enum.E_InDoorModel)this.index);
                             }
-                            if (BLLCommon.PubParameterUnit.G_SelectSystemInDoorList.ContainsKey(inDoorEntity.Address.ToString()))
+                            if (PubParameterUnit.G_SelectSystemInDoorList.ContainsKey(inDoorEntity.Address.ToString()))
                             {
                                 try
                                 {
@@ -536,7 +535,7 @@ namespace CommonUnit.ControlUnit
                                 this.isChangeState = true;
                                 this.ShowBackground(this.ONbackgroundImageList, this.ClickbackgroundImageList, (Model.Enum.E_InDoorModel)this.index);
                             }
-                            if (BLLCommon.PubParameterUnit.G_SelectSystemInDoorList.ContainsKey(inDoorEntity.Address.ToString()))
+                            if (PubParameterUnit.G_SelectSystemInDoorList.ContainsKey(inDoorEntity.Address.ToString()))
                             {
                                 try
                                 {
@@ -619,7 +618,7 @@ namespace CommonUnit.ControlUnit
             {
             }
             else
-                BLL.PublicAPI.DisplayCodeList(((System.Windows.Forms.Label)sender).Text);
+                PublicAPI.DisplayCodeList(((System.Windows.Forms.Label)sender).Text);
         }
 
         private void SystemInDoorW_Load(object sender, EventArgs e)

@@ -125,6 +125,7 @@ namespace Model.Enum
         out_door_0 = 0,
         out_door_1,
         out_door_2,
-        out_door_3
+        out_door_3,
+        P4HP
     }
 }

@@ -12,6 +12,21 @@ namespace Model.Enum
         /// </summary>
         CAUTION = 0,
         ERROR,
-        ACCEPT
+        ACCEPT,
+        OK,
+        Error,
+        Warning,
+        Information,
+        Prompt,
+        提示,
+        MessageBoxOK,
+        MessageBoxStop,
+        Question,
+        MessageBoxKindError,
+        MessageBoxKindOkCancel,
+        MessageBoxKindOk,
+        对话框1,
+        对话框3,
+        SHOW_ERROR
     }
 }

@@ -14,6 +14,10 @@ namespace Model.Enum
         [Description("全部数据")]
         ALL = 0,
         [Description("最后一条数据")]
-        Last
+        Last,
+        Queue = ALL,
+        NewestData = Last,
+        UIShow = Last,
+        ePreftableData = Last
     }
 }

@@ -38,7 +38,11 @@ namespace Model.Enum
         /// <summary>
         /// 强制制热模式
         /// </summary>
-        FORCEDHEAT
+        FORCEDHEAT,
+        STOP = OFF,
+        FAN = WIND,
+        AUTO = 4,
+        DEHUMIDIFY = 5
     }
     /// <summary>
     /// 运行模式

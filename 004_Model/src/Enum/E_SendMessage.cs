@@ -26,6 +26,9 @@ namespace Model.Enum
         /// <summary>
         /// 退出
         /// </summary>
-        EXIT = 9
+        EXIT = 9,
+        ConnectionStr,
+        Execute,
+        pubSyncMessageIDMain7
     }
 }

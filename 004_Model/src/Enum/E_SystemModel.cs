@@ -37,7 +37,20 @@ namespace Model.Enum
         /// V4+R热泵
         /// </summary>
         [Description("V4+R热泵")]
-        V4_RRB
+        V4_RRB,
+        MSModel,
+        PMV104,
+        B2MULTIB,
+        Cool,
+        Heat,
+        Defrost,
+        IndoorSingle,
+        Luna,
+        VanGogh,
+        Craterlak,
+        Gemini,
+        Gelato,
+        Phoenix
     }
     /// <summary>
     /// Variant selector with no AUTO member. Its numbering starts at 1, so RHS is 1, RB is 2, XDL

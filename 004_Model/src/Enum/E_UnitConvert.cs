@@ -15,7 +15,10 @@ namespace Model.Enum
         /// <summary>
         /// 华氏度
         /// </summary>
-        Fahrenheit
+        Fahrenheit,
+        C = Celsius,
+        Centigrade = Celsius,
+        摄氏 = Celsius
     }
     /// <summary>
     /// The stored integer values are MPA = 0 and PSI = 1, and MPA is the default value of the enum.
@@ -29,6 +32,11 @@ namespace Model.Enum
         /// <summary>
         /// 磅每平方英寸
         /// </summary>
-        PSI
+        PSI,
+        Mp = MPA,
+        Psi = PSI,
+        MPa = MPA,
+        eMPaG = MPA,
+        ExpansionValue = MPA
     }
 }

@@ -1,0 +1,9 @@
+using System;
+using System.Windows.Forms;
+
+namespace RefriSystemUnit.MS
+{
+    public class RHS_MS : UserControl
+    {
+    }
+}

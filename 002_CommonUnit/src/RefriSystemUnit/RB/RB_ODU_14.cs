@@ -1,0 +1,9 @@
+using System;
+using System.Windows.Forms;
+
+namespace RefriSystemUnit.RB
+{
+    public class RB_ODU_14 : UserControl
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+using System.Windows.Forms;
+
+namespace RefriSystemUnit.RHS
+{
+    public class RHS_ODU_6_10 : UserControl
+    {
+    }
+}

@@ -1,0 +1,31 @@
+// Stand-in for AutoMapper's static Mapper.DynamicMap, which no served AutoMapper version has.
+// It creates the destination and copies every readable source property to the writable
+// destination property of the same name and type; the others keep their defaults.
+using System;
+using System.Reflection;
+
+namespace AutoMapper
+{
+    public static class Mapper
+    {
+        public static TDestination DynamicMap<TSource, TDestination>(object source)
+        {
+            TDestination destination = Activator.CreateInstance<TDestination>();
+            if (source == null)
+            {
+                return destination;
+            }
+            foreach (PropertyInfo sourceProperty in source.GetType().GetProperties())
+            {
+                PropertyInfo destinationProperty = typeof(TDestination).GetProperty(sourceProperty.Name);
+                if (sourceProperty.CanRead && destinationProperty != null && destinationProperty.CanWrite
+                    && destinationProperty.PropertyType.IsAssignableFrom(sourceProperty.PropertyType)
+                    && sourceProperty.GetIndexParameters().Length == 0)
+                {
+                    destinationProperty.SetValue(destination, sourceProperty.GetValue(source, null), null);
+                }
+            }
+            return destination;
+        }
+    }
+}

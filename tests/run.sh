@@ -1,0 +1,27 @@
+#!/usr/bin/env bash
+# Builds the solution and runs the tests under mono (and Xvfb, for the forms), then prints
+# one line "N passed, N failed". Run from anywhere: bash tests/run.sh
+set -u
+root=$(cd "$(dirname "$0")/.." && pwd)
+cd "$root"
+dotnet build VRFService.sln -nologo -v q || exit 1
+if [ -z "${DISPLAY:-}" ]; then
+    Xvfb :97 -screen 0 1280x1024x24 >/dev/null 2>&1 &
+    xvfb=$!
+    export DISPLAY=:97
+    sleep 1
+fi
+export MONO_IOMAP=all
+runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
+cd out
+mono "$runner" UnitTests.dll -noshadow -parallel none > ../tests/out.log 2>&1
+rc=$?
+cat ../tests/out.log
+[ -n "${xvfb:-}" ] && kill $xvfb
+line=$(grep -E "Total: [0-9]+" ../tests/out.log | tail -1)
+total=$(echo "$line" | sed -E 's/.*Total: ([0-9]+).*/\1/')
+failed=$(echo "$line" | sed -E 's/.*Errors: ([0-9]+), Failed: ([0-9]+).*/\1 \2/' | awk '{print $1+$2}')
+skipped=$(echo "$line" | sed -E 's/.*Skipped: ([0-9]+).*/\1/')
+if [ -z "$line" ]; then echo "0 passed, 1 failed"; exit 1; fi
+echo "$((total - failed - skipped)) passed, $failed failed"
+[ "$rc" -eq 0 ] && [ "$failed" -eq 0 ]
