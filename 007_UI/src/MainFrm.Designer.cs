@@ -42,10 +42,12 @@ namespace UI
             this.SysStaBtn = new CommonUnit.ControlUnit.FrmLeftBtnW();
             this.panel1 = new System.Windows.Forms.Panel();
             this.topNavigationPanel2 = new System.Windows.Forms.Panel();
+#if WPF
             this.elementHost2 = new System.Windows.Forms.Integration.ElementHost();
             this.main2 = new Popup.MainVersion2Control();
             this.elementHost1 = new System.Windows.Forms.Integration.ElementHost();
             this.main = new Popup.MainControl();
+#endif
             this.diagnnosisBtn = new CommonUnit.ControlUnit.RoundRectControl();
             this.dataBtn = new CommonUnit.ControlUnit.RoundRectControl();
             this.MainFrmStartTime = new System.Windows.Forms.Label();
@@ -388,8 +390,10 @@ namespace UI
             // topNavigationPanel2
             // 
             this.topNavigationPanel2.BackColor = System.Drawing.Color.DodgerBlue;
+#if WPF
             this.topNavigationPanel2.Controls.Add(this.elementHost2);
             this.topNavigationPanel2.Controls.Add(this.elementHost1);
+#endif
             this.topNavigationPanel2.Controls.Add(this.diagnnosisBtn);
             this.topNavigationPanel2.Controls.Add(this.dataBtn);
             this.topNavigationPanel2.Controls.Add(this.MainFrmStartTime);
@@ -404,23 +408,31 @@ namespace UI
             this.topNavigationPanel2.Size = new System.Drawing.Size(1310, 56);
             this.topNavigationPanel2.TabIndex = 3;
             // 
+#if WPF
             // elementHost2
+#endif
             // 
+#if WPF
             this.elementHost2.Location = new System.Drawing.Point(754, 0);
             this.elementHost2.Name = "elementHost2";
             this.elementHost2.Size = new System.Drawing.Size(254, 0);
             this.elementHost2.TabIndex = 27;
             this.elementHost2.Text = "elementHost2";
             this.elementHost2.Child = this.main2;
+#endif
             // 
+#if WPF
             // elementHost1
+#endif
             // 
+#if WPF
             this.elementHost1.Location = new System.Drawing.Point(1015, 0);
             this.elementHost1.Name = "elementHost1";
             this.elementHost1.Size = new System.Drawing.Size(254, 0);
             this.elementHost1.TabIndex = 26;
             this.elementHost1.Text = "elementHost1";
             this.elementHost1.Child = this.main;
+#endif
             // 
             // diagnnosisBtn
             // 
@@ -695,9 +707,11 @@ namespace UI
         private System.Windows.Forms.Label panel12;
         private CommonUnit.ControlUnit.RoundRectControl dataBtn;
         private CommonUnit.ControlUnit.RoundRectControl diagnnosisBtn;
+#if WPF
         private System.Windows.Forms.Integration.ElementHost elementHost1;
         private Popup.MainControl main;
         private System.Windows.Forms.Integration.ElementHost elementHost2;
         private Popup.MainVersion2Control main2;
+#endif
     }
 }

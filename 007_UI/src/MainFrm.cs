@@ -1347,23 +1347,31 @@ namespace UI
             // diagnosis popup. Each popup button closes the other popup, so at most one is open.
             if (e.KeyCode == Keys.Up)
             {
+#if WPF
                 if (main.GetIsOpenFlag()) main.OnKeyUP();
                 else if (main2.GetIsOpenFlag()) main2.OnKeyUP();
+#endif
             }
             else if (e.KeyCode == Keys.Down)
             {
+#if WPF
                 if (main.GetIsOpenFlag()) main.OnKeyDown();
                 else if (main2.GetIsOpenFlag()) main2.OnKeyDown();
+#endif
             }
             else if (e.KeyCode == Keys.Enter)
             {
+#if WPF
                 if (main.GetIsOpenFlag()) SendAction(main.GetDataAction());
                 else if (main2.GetIsOpenFlag()) SendAction(main2.GetDiagnosisAction());
+#endif
             }
             else if (e.KeyCode == Keys.Escape)
             {
+#if WPF
                 if (main.GetIsOpenFlag()) main.SetPopupState(false);
                 else if (main2.GetIsOpenFlag()) main2.SetPopupState(false);
+#endif
             }
             //打开高级设置
             if (e.Alt && e.KeyCode == Keys.A)
@@ -1377,13 +1385,17 @@ namespace UI
                 // While diagnosis is running, this click stops it instead of opening the popup.
                 // The focus call below still runs.
                 diagnnosisBtn_Click(sender,e);
+#if WPF
                 main2.SetSaveDataFocus();
+#endif
             }
             else if (e.Alt && e.KeyCode == Keys.S)
             {
                 e.Handled = true;
                 dataBtn_Click(sender,e);
+#if WPF
                 main.SetSaveDataFocus();
+#endif
             }
             //T1点加
             if (e.KeyValue == 107 || e.KeyValue == 187)
@@ -1588,8 +1600,10 @@ namespace UI
             // The data popup is closed first. The Enter, Escape and label handlers test the data
             // popup before the diagnosis popup, so with both open they would act on the data
             // popup.
+#if WPF
             if (main.GetIsOpenFlag())
                 main.SetPopupState(false);
+#endif
             // Focus moves off the button before the popup opens.
             panel12.Select();
             if (PubParameterUnit.G_Diagnosis_Flag)
@@ -1602,15 +1616,19 @@ namespace UI
 
                 // The popup host is placed at the button's position, so the popup opens over it.
                 Point diagnosisPointParameter = diagnnosisBtn.Location;//获取诊断按钮的位置
+#if WPF
                 elementHost2.Location = diagnosisPointParameter;
+#endif
                 if (!diagFlag)
                 {
+#if WPF
                     main2.setBtn(diagnnosisBtn);
                     main2.SetFontStyle(new System.Windows.Media.FontFamily("Segoe UI"), 16);
                     main2.BTNSaveColor(System.Windows.Media.Color.FromRgb(247,148,29));
                     main2.SetSaveDataClick(new System.Windows.RoutedEventHandler(Btnlabel1_Click));
                     main2.SetSaveClick(new System.Windows.RoutedEventHandler(btnEnter_Click));
                     main2.SetEscClick(new System.Windows.RoutedEventHandler(btnEsc_Click));
+#endif
 
                     Hashtable languageData = new Hashtable();
                     try
@@ -1623,32 +1641,42 @@ namespace UI
                     }
                     // These three keys must be in the table. A missing key, or the empty table
                     // left after a load failure, makes ToString throw.
+#if WPF
                     main2.SetSaveData(languageData["diagnosisallowed"].ToString());
                     main2.BTNSave(languageData["diagnosisenterbtn"].ToString());
                     main2.BTNEsc(languageData["diagnosiscacelbtn"].ToString());
+#endif
                     diagFlag = true;
                 }
+#if WPF
                 main2.SetPopupState(true);
                 main2.SetSaveDataFocus();
+#endif
             }
         }
         private void dataBtn_Click(object sender, EventArgs e)
         {
+#if WPF
             if (main2.GetIsOpenFlag())
                 main2.SetPopupState(false);
+#endif
             panel12.Select();
             Point dataPointParameter = dataBtn.Location;//获取保存数据按钮的位置
+#if WPF
             elementHost1.Location = dataPointParameter;
+#endif
             // The handlers and texts are set up once. dataFlag keeps later clicks from repeating
             // the setup.
             if (!dataFlag)
             {
+#if WPF
                 main.setBtn(dataBtn);
                 main.SetFontStyle(new System.Windows.Media.FontFamily("Segoe UI"), 16);
                 main.SetSaveDataClick(new System.Windows.RoutedEventHandler(Btnlabel1_Click));
                 main.SetExportDataClick(new System.Windows.RoutedEventHandler(Btnlabel2_Click));
                 main.SetSaveClick(new System.Windows.RoutedEventHandler(btnEnter_Click));
                 main.SetEscClick(new System.Windows.RoutedEventHandler(btnEsc_Click));
+#endif
 
                 Hashtable languageData = new Hashtable();
                 try
@@ -1660,24 +1688,32 @@ namespace UI
                     Logs.LogInfo("主窗体语言初始化异常", er);
                 }
                 // These four keys must be present, for the same reason as in the diagnosis popup.
+#if WPF
                 main.SetSaveData(languageData["menufrmsavesd"].ToString ());
                 main.SetExportData(languageData["menufrmsaveed"].ToString ());
                 main.BTNSave(languageData["menufrmsavebtn"].ToString ());
                 main.BTNEsc(languageData["menufrmsavecancelbtn"].ToString ());
+#endif
                 dataFlag = true;
             }
+#if WPF
             main.SetPopupState(true);
             main.SetSaveDataFocus();
+#endif
         }
         private void btnEnter_Click(object sender, EventArgs e)
         {
+#if WPF
             if (main.GetIsOpenFlag()) SendAction(main.GetDataAction());
             else if (main2.GetIsOpenFlag()) SendAction(main2.GetDiagnosisAction());
+#endif
         }
         private void btnEsc_Click(object sender, EventArgs e)
         {
+#if WPF
             if (main.GetIsOpenFlag()) main.SetPopupState(false);
             else if (main2.GetIsOpenFlag()) main2.SetPopupState(false);
+#endif
         }
         /// <summary>
         /// Btnlabel1 and Btnlabel2 both send the open popup's chosen action and then close that
@@ -1685,28 +1721,44 @@ namespace UI
         /// </summary>
         private void Btnlabel1_Click(object sender, EventArgs e)
         {
+#if WPF
             if (main.GetIsOpenFlag())
+#endif
             {
+#if WPF
                 SendAction(main.GetDataAction());
                 main.SetPopupState(false);
+#endif
             }
+#if WPF
             else if (main2.GetIsOpenFlag())
+#endif
             {
+#if WPF
                 SendAction(main2.GetDiagnosisAction());
                 main2.SetPopupState(false);
+#endif
             }
         }
         private void Btnlabel2_Click(object sender, EventArgs e)
         {
+#if WPF
             if (main.GetIsOpenFlag())
+#endif
             {
+#if WPF
                 SendAction(main.GetDataAction());
                 main.SetPopupState(false);
+#endif
             }
+#if WPF
             else if (main2.GetIsOpenFlag())
+#endif
             {
+#if WPF
                 SendAction(main2.GetDiagnosisAction());
                 main2.SetPopupState(false);
+#endif
             }
         }
 

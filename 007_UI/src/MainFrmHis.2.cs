@@ -13,6 +13,7 @@ using Model.Enum;
 
 using CommonUnit;
 using Popup;
+using LogUnit = CommonUnit.LogUnit;
 
 namespace UI
 {
@@ -61,7 +62,7 @@ namespace UI
                     // through without adding any.
                     switch( tempCon.SystemModelEnum )
                     {
-                    case E_SystemModel.SSM:
+                    case E_SystemModel.RHS:
                         PubParameterUnit.G_SearchHis_TablePara.Rows.Add( funGetDataRow( PubParameterUnit.G_SearchHis_TablePara , PubParameterUnit.G_SearchHisStrAddress[0] + "/" + PubParameterUnit.G_SearchHisSYS_StrArray[2] , "ODUCs" , "" , "system" ) );
                         PubParameterUnit.G_SearchHis_TablePara.Rows.Add( funGetDataRow( PubParameterUnit.G_SearchHis_TablePara , PubParameterUnit.G_SearchHisStrAddress[0] + "/" + PubParameterUnit.G_SearchHisSYS_StrArray[3] , "IDUCs" , "" , "system" ) );
                         PubParameterUnit.G_SearchHis_TablePara.Rows.Add( funGetDataRow( PubParameterUnit.G_SearchHis_TablePara , PubParameterUnit.G_SearchHisStrAddress[0] + "/" + PubParameterUnit.G_SearchHisSYS_StrArray[4] , "IDU_OCs" , "" , "system" ) );
@@ -196,7 +197,7 @@ namespace UI
                         PubParameterUnit.G_SearchHis_TablePara.Rows.Add( funGetDataRow( PubParameterUnit.G_SearchHis_TablePara , PubParameterUnit.G_SearchHisStrAddress[3] + "/" + PubParameterUnit.G_SearchHisMS_StrArray[21] , "TE" , "T" , "odu" ) );
 
                         break;
-                    case E_SystemModel.B2B:
+                    case E_SystemModel.RB:
                         PubParameterUnit.G_SearchHis_TablePara.Rows.Add( funGetDataRow( PubParameterUnit.G_SearchHis_TablePara , PubParameterUnit.G_SearchHisStrAddress[0] + "/" + PubParameterUnit.G_SearchHisSYS_StrArray[2] , "ODUCs" , "" , "system" ) );
                         PubParameterUnit.G_SearchHis_TablePara.Rows.Add( funGetDataRow( PubParameterUnit.G_SearchHis_TablePara , PubParameterUnit.G_SearchHisStrAddress[0] + "/" + PubParameterUnit.G_SearchHisSYS_StrArray[3] , "IDUCs" , "" , "system" ) );
                         PubParameterUnit.G_SearchHis_TablePara.Rows.Add( funGetDataRow( PubParameterUnit.G_SearchHis_TablePara , PubParameterUnit.G_SearchHisStrAddress[0] + "/" + PubParameterUnit.G_SearchHisSYS_StrArray[4] , "IDU_OCs" , "" , "system" ) );
@@ -278,7 +279,7 @@ namespace UI
                         PubParameterUnit.G_SearchHis_TablePara.Rows.Add( funGetDataRow( PubParameterUnit.G_SearchHis_TablePara , PubParameterUnit.G_SearchHisStrAddress[2] + "/" + PubParameterUnit.G_SearchHisIDU_StrArray[15] , "ZRSJYXS" , "C" , "idu" ) );
                         PubParameterUnit.G_SearchHis_TablePara.Rows.Add( funGetDataRow( PubParameterUnit.G_SearchHis_TablePara , PubParameterUnit.G_SearchHisStrAddress[2] + "/" + PubParameterUnit.G_SearchHisIDU_StrArray[16] , "DSPRT" , "T" , "idu" ) );
                         break;
-                    case E_SystemModel.MULTIB2B:
+                    case E_SystemModel.XDL:
                         // MULTIB2B leaves out system name indices 8, 9 and 12 to 15, so Preheat1,
                         // OTR and the pressure and average rows are not offered.
                         PubParameterUnit.G_SearchHis_TablePara.Rows.Add( funGetDataRow( PubParameterUnit.G_SearchHis_TablePara , PubParameterUnit.G_SearchHisStrAddress[0] + "/" + PubParameterUnit.G_SearchHisSYS_StrArray[2] , "ODUCs" , "" , "system" ) );

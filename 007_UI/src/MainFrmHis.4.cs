@@ -14,9 +14,8 @@ using CommonUnit.ControlUnit;
 using CommonUnit.ControlUnit.Language;
 using DAL;
 using UI.Properties;
-using UI.BLL.CommonClass;
 using UI.HistoryFolder;
-using UI.PubCommon;
+using LogUnit = CommonUnit.LogUnit;
 namespace UI
 {
     public partial class MainFrmHis : Form

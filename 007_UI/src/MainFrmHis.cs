@@ -16,14 +16,10 @@ using Model.Entity;
 using Model.Enum;
 using Model.Struct;
 using UI.Business;
-using UI.Business.Language;
-using UI.Business.Monitor;
-using UI.Entity;
 using UI.HistoryFolder;
 using UI.MonitorFolder;
-using UI.SettingFolder;
-using DAL.DAO;
 using DAL;
+using LogUnit = CommonUnit.LogUnit;
 
 namespace UI
 {

@@ -9,5 +9,9 @@ namespace CommonUnit.ControlUnit
         public void SetLanguageValue(Hashtable ht)
         {
         }
+
+        public void tempchg(string flag)
+        {
+        }
     }
 }

@@ -142,7 +142,7 @@ namespace CommonUnit
                         // The SPVF branch needs at least 6 SYS names, 51 ODU names (index 50 is
                         // used), 16 IDU names and 18 MS names. A shorter resource list throws
                         // IndexOutOfRangeException partway through this branch.
-                        case E_SystemModel.SPVF:
+                        case E_SystemModel.RHS:
                             G_GraphsChartTableParaSYS.Rows.Add(funGetDataRow(G_GraphsChartTableParaSYS, "0", G_GraphsChartSYS_StrArray[0], "HPS1"));
                             G_GraphsChartTableParaSYS.Rows.Add(funGetDataRow(G_GraphsChartTableParaSYS, "1", G_GraphsChartSYS_StrArray[1], "LPS2"));
                             G_GraphsChartTableParaSYS.Rows.Add(funGetDataRow(G_GraphsChartTableParaSYS, "2", G_GraphsChartSYS_StrArray[2], "Tcs"));
@@ -223,7 +223,7 @@ namespace CommonUnit
                         // This model adds three SYS rows with ids 0, 1 and 2. Id 2 takes name
                         // index 4 (MEE), so ids here do not line up with SPVF's ids for the same
                         // entity.
-                        case E_SystemModel.MHIPEA_ODU:
+                        case E_SystemModel.RB:
                             G_GraphsChartTableParaSYS.Rows.Add(funGetDataRow(G_GraphsChartTableParaSYS, "0", G_GraphsChartSYS_StrArray[0], "HPS1"));
                             G_GraphsChartTableParaSYS.Rows.Add(funGetDataRow(G_GraphsChartTableParaSYS, "1", G_GraphsChartSYS_StrArray[1], "LPS2"));                           
                             G_GraphsChartTableParaSYS.Rows.Add(funGetDataRow(G_GraphsChartTableParaSYS, "2", G_GraphsChartSYS_StrArray[4], "MEE"));
@@ -274,7 +274,7 @@ namespace CommonUnit
                             break;
                         // The SYS ids here are "0" and "4", not consecutive. They match SPVF's ids
                         // for HPS1 and MEE.
-                        case E_SystemModel.DDC:
+                        case E_SystemModel.XDL:
                             G_GraphsChartTableParaSYS.Rows.Add(funGetDataRow(G_GraphsChartTableParaSYS, "0", G_GraphsChartSYS_StrArray[0], "HPS1"));
                             G_GraphsChartTableParaSYS.Rows.Add(funGetDataRow(G_GraphsChartTableParaSYS, "4", G_GraphsChartSYS_StrArray[4], "MEE"));
 

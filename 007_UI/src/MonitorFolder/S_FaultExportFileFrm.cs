@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using CommonUnit;
 using CommonUnit.ControlUnit.Language;
-using CommonUnit.DBUnit;
 using CommonUnit.ControlUnit;
 using Model.Enum;
 using BLL;

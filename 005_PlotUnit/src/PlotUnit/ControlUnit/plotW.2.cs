@@ -6,7 +6,6 @@ using Iocomp.Classes;
 using Iocomp.Instrumentation.Plotting;
 using Iocomp.Types;
 using Model.Enum;
-using PlotUnit.PubVariantUnit;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -11,7 +11,6 @@ using System.Xml;
 
 using CommonUnit.ControlUnit;
 using CommonUnit.ControlUnit.Language;
-using CommonUnit.ModelView;
 using CommonUnit;
 using CommonUnit.LogUnit;
 using Model.Enum;

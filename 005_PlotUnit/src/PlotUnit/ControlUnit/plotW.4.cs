@@ -1,19 +1,17 @@
 using CommonUnit;
 using CommonUnit.ControlUnit;
-using CommonUnit.FileUnit;
 using CommonUnit.LogUnit;
 using Iocomp.Classes;
 using Iocomp.Instrumentation.Plotting;
 using Iocomp.Types;
 using Model.Enum;
-using PlotCommonUnit;
-using PlotUnit.DataUnit;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Language = CommonUnit.ControlUnit.Language;
 
 namespace PlotUnit.ControlUnit
 {

@@ -6,17 +6,14 @@ using Model.Enum;
 using CommonUnit;
 using BLL;
 using System.Linq;
-using Model.TableModels;
 using CommonUnit.ControlUnit;
 using Iocomp.Instrumentation.WF;
-using CommonUnit.PublicWindow;
-using CommonUnit.ControlUnit.PlotControl;
-using PlotUnit.ControlUnit.Plot;
 using CommonUnit.ControlUnit.Language;
 using System.Collections.Concurrent;
 using CommonUnit.LogUnit;
 using Iocomp.Instrumentation.WF.Plot;
 using Microsoft.VisualBasic.PowerPacks;
+using LogUnit = CommonUnit.LogUnit;
 
 
 namespace PlotUnit.ControlUnit

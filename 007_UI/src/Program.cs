@@ -1,0 +1,55 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO.Ports;
+using System.Windows.Forms;
+using CommonUnit;
+using CommonUnit.ControlUnit.Language;
+using Model.Entity;
+using Model.Enum;
+
+namespace UI
+{
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            PubParameterUnit.G_Mode = PubMethodUnit.ReadIniData("SystemConfig", "mode", "online");
+            // 读取默认语种、语种列表与错误信息(flag=true)，之后各窗体只读自己的资源
+            LanguageUnit.SetInitLanguageByWPF("OutType", true);
+            foreach (DictionaryEntry entry in LanguageUnit.SetInitLanguageByWPF("OutType", false))
+            {
+                PubParameterUnit.listOutType.Add(new Languages(entry.Key.ToString(), entry.Value.ToString()));
+            }
+            LoadSystemConfig();
+            Application.Run(new InletMFrm());
+        }
+
+        /// <summary>
+        /// 从config.ini读取系统配置到G_SystemConfig
+        /// </summary>
+        public static void LoadSystemConfig()
+        {
+            SystemConfig config = new SystemConfig();
+            config.CPort = PubMethodUnit.ReadIniData("SystemConfig", "port", "COM1");
+            config.CModel = (E_SystemModel)int.Parse(PubMethodUnit.ReadIniData("SystemConfig", "model", "0"));
+            config.CAddress = PubMethodUnit.ReadIniData("SystemConfig", "address", "Auto");
+            config.CFrequency = PubMethodUnit.ReadIniData("SystemConfig", "frequency", "1");
+            config.CFrequencyStr = PubMethodUnit.ReadIniData("SystemConfig", "frequencyStr", "1s");
+            config.CStopBit = (StopBits)Enum.Parse(typeof(StopBits), PubMethodUnit.ReadIniData("SystemConfig", "stop_bit", "One"));
+            config.CBaudRate = PubMethodUnit.ReadIniData("SystemConfig", "baud_rate", "9600");
+            config.CParity = (Parity)Enum.Parse(typeof(Parity), PubMethodUnit.ReadIniData("SystemConfig", "parity", "None"));
+            config.CDataBit = PubMethodUnit.ReadIniData("SystemConfig", "data_bit", "_8");
+            config.CUnit = PubMethodUnit.ReadIniData("SystemConfig", "unit", "0");
+            config.CLanguage = PubMethodUnit.ReadIniData("SystemConfig", "language", "EN");
+            config.Cdbfolder = PubMethodUnit.ReadIniData("SystemConfig", "dbfolder", "0");
+            config.Cdbname = PubMethodUnit.ReadIniData("SystemConfig", "dbname", "0");
+            config.CTimeInterval = int.Parse(PubMethodUnit.ReadIniData("Trigger", "time_interval", "5"));
+            config.CWhileSetEntityDic = new Dictionary<int, List<WhileSetEntity>>();
+            PubParameterUnit.G_SystemConfig = config;
+        }
+    }
+}
