@@ -3568,7 +3568,7 @@ namespace BLL
                 strReturnValue += " union all  select null , 'ODU'," + m_intSelectSystem + "," + ctODU.address +
                 ",'" + ctODU.SystemModelEnum + "','"
                 + ctODU.HPint.ToString() + "','" + PubParameterUnit.listOutType.Find(o => Convert.ToInt32(o.Code.Substring(0, 1)) == (int)ctODU.SystemModelEnum).Name + "',null" +
-                    ",'','','',null,null,'','','','','','' "; //为其他值赋为null
+                    ",'','',null,null,'','','','','','' "; //为其他值赋为null
             }
 
             List<ConfigTree> lstIDU = m_dicSystemAddress["IDU"];
@@ -3577,7 +3577,7 @@ namespace BLL
                 strReturnValue += " union all  select null , 'IDU'," + m_intSelectSystem + "," + ctIDU.address +
                 ",'" + ctIDU.InDoorEnum + "','"
                 + ctIDU.HPint + "','" + PubMethodUnit.P_funInDoorModeExChange((int)ctIDU.InDoorEnum) + "',null" +
-                    ",'','','',null,null,'','','','','','' "; //为其他值赋为null
+                    ",'','',null,null,'','','','','','' "; //为其他值赋为null
             }
 
             return strReturnValue;

@@ -841,9 +841,7 @@ namespace UI
         private void subFrameNoDataChange()
         {
             if (!IsButtonUSE) { return; }
-            // Cur_FrameNo is set from the raw bar position here, without adding
-            // H_ScroBar_DiffValue. That differs from the mapping in WinFrmInit.
-            PubParameterUnit.Cur_FrameNo = hScrollBar1.Value;
+            PubParameterUnit.Cur_FrameNo = hScrollBar1.Value + PubParameterUnit.H_ScroBar_DiffValue;
             BLL.clsHistory.InsertQuery(PubParameterUnit.Cur_FrameNo);
             //执行换帧数数据
             if (PubParameterUnit.H_isSysStaChartPlay)
