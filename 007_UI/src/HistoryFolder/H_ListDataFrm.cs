@@ -1,6 +1,8 @@
 using System;
 using System.Windows.Forms;
+using CommonUnit;
 using CommonUnit.ControlUnit;
+using UI.MonitorFolder;
 
 namespace UI.HistoryFolder
 {
@@ -33,8 +35,54 @@ namespace UI.HistoryFolder
 
         public Label HisMainDateTxb { get; set; }
 
+        private ListDataGrid listDataGrid;
+
+        public H_ListDataFrm()
+        {
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            this.listDataGrid = new ListDataGrid(this);
+            // 
+            // H_ListDataFrm
+            // 
+            this.Name = "H_ListDataFrm";
+            this.FormBorderStyle = FormBorderStyle.None;
+            this.Dock = DockStyle.Fill;
+            this.ShowInTaskbar = false;
+            this.Load += new EventHandler(this.H_ListDataFrm_Load);
+            this.Activated += new EventHandler(this.H_ListDataFrm_Activated);
+            this.FormClosed += new FormClosedEventHandler(this.H_ListDataFrm_FormClosed);
+            this.ResumeLayout(false);
+        }
+
+        private void H_ListDataFrm_Load(object sender, EventArgs e)
+        {
+            // 回放换帧时MainFrmHis据此调用RefreshData
+            PubParameterUnit.H_isListChartPlay = true;
+            listDataGrid.subInitLanguage(this);
+            RefreshData();
+        }
+
+        private void H_ListDataFrm_Activated(object sender, EventArgs e)
+        {
+            PubParameterUnit.G_CurMdiChildName = this.Name;
+        }
+
+        private void H_ListDataFrm_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            PubParameterUnit.H_isListChartPlay = false;
+        }
+
+        /// <summary>
+        /// 显示当前帧(clsHistory.InsertQuery放入队列的一帧)
+        /// </summary>
         public void RefreshData()
         {
+            listDataGrid.RefreshData();
         }
     }
 }
