@@ -1,6 +1,7 @@
 // Stand-in for AutoMapper's static Mapper.DynamicMap, which no served AutoMapper version has.
 // It creates the destination and copies every readable source property to the writable
-// destination property of the same name and type; the others keep their defaults.
+// destination property of the same name and type, or, as AutoMapper does, to a string property of
+// the same name through ToString (an int Address to a string Address); the others keep their defaults.
 using System;
 using System.Reflection;
 
@@ -19,10 +20,17 @@ namespace AutoMapper
             {
                 PropertyInfo destinationProperty = typeof(TDestination).GetProperty(sourceProperty.Name);
                 if (sourceProperty.CanRead && destinationProperty != null && destinationProperty.CanWrite
-                    && destinationProperty.PropertyType.IsAssignableFrom(sourceProperty.PropertyType)
                     && sourceProperty.GetIndexParameters().Length == 0)
                 {
-                    destinationProperty.SetValue(destination, sourceProperty.GetValue(source, null), null);
+                    object value = sourceProperty.GetValue(source, null);
+                    if (destinationProperty.PropertyType.IsAssignableFrom(sourceProperty.PropertyType))
+                    {
+                        destinationProperty.SetValue(destination, value, null);
+                    }
+                    else if (destinationProperty.PropertyType == typeof(string) && value != null)
+                    {
+                        destinationProperty.SetValue(destination, value.ToString(), null);
+                    }
                 }
             }
             return destination;
