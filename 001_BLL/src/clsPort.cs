@@ -341,7 +341,8 @@ namespace BLL
                 m_Port.DiscardInBuffer();
 
                 //设置感应接收数据的字符数
-                m_Port.ReceivedBytesThreshold = intSetReceiveByteNums;
+                // Mono未实现此属性(设置即抛NotImplementedException)；下面轮询BytesToRead，不依赖它
+                try { m_Port.ReceivedBytesThreshold = intSetReceiveByteNums; } catch (NotImplementedException) { }
 
                 //发送数据
                 m_Port.Write(byteSendData, 0, byteSendData.Count());
@@ -467,7 +468,8 @@ namespace BLL
                 m_Port.DiscardInBuffer();
 
                 //设置感应接收数据的字符数
-                m_Port.ReceivedBytesThreshold = intSetReceiveByteNums;
+                // Mono未实现此属性(设置即抛NotImplementedException)；下面轮询BytesToRead，不依赖它
+                try { m_Port.ReceivedBytesThreshold = intSetReceiveByteNums; } catch (NotImplementedException) { }
 
                 //发送数据
                 m_Port.Write(byteSendData, 0, byteSendData.Count());

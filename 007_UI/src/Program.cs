@@ -5,6 +5,7 @@ using System.IO.Ports;
 using System.Windows.Forms;
 using CommonUnit;
 using CommonUnit.ControlUnit.Language;
+using CommonUnit.LogUnit;
 using Model.Entity;
 using Model.Enum;
 
@@ -18,6 +19,7 @@ namespace UI
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             PubParameterUnit.G_Mode = PubMethodUnit.ReadIniData("SystemConfig", "mode", "online");
+            Logs.createFile();
             // 读取默认语种、语种列表与错误信息(flag=true)，之后各窗体只读自己的资源
             LanguageUnit.SetInitLanguageByWPF("OutType", true);
             foreach (DictionaryEntry entry in LanguageUnit.SetInitLanguageByWPF("OutType", false))
