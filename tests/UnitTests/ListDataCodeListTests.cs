@@ -8,6 +8,7 @@ using CommonUnit;
 using CommonUnit.ControlUnit.Language;
 using Model.Entity;
 using Model.Enum;
+using UI;
 using UI.MonitorFolder;
 using Xunit;
 
@@ -85,28 +86,30 @@ namespace UnitTests
         {
             PubParameterUnit.G_SystemConfig = new SystemConfig { CUnit = "0", CLanguage = "EN", CFrequency = "1" };
             LanguageUnit.SetInitLanguageByWPF("OutType", true);
-            // MainFrm's code 50 (PublicAPI.DisplayCodeList): open, reset, then show the code.
-            M_CodeListFrm form = M_CodeListFrm.GetWindow();
-            form.Show();
+            // The fault label of an IDU tile calls PublicAPI.DisplayCodeList; MainFrm takes its
+            // code 50, opens the code list, resets it and shows the code.
+            MainFrm main = new MainFrm();
+            main.Show();
             try
             {
-                form.WindowState = FormWindowState.Normal;
-                form.subResetForm();
-                form.subDisplayHelp("E1");
+                PublicAPI.DisplayCodeList("E1");
+                M_CodeListFrm form = M_CodeListFrm.GetWindow();
+                Assert.Same(main, form.MdiParent);
                 DataGridView dgv = Find<DataGridView>(form, "codeList_dgv");
                 Assert.Single(dgv.SelectedRows);
                 Assert.Equal("E01", dgv.SelectedRows[0].Cells["check_code"].Value);
                 Assert.Contains("E01", Find<Label>(form, "helpLbl").Text);
                 Assert.NotNull(Find<PictureBox>(form, "helpPic").Image);
 
-                form.subDisplayHelp("X9");
+                PublicAPI.DisplayCodeList("X9");
                 Assert.Empty(dgv.SelectedRows);
                 Assert.Equal("", Find<Label>(form, "helpLbl").Text);
                 Assert.Null(Find<PictureBox>(form, "helpPic").Image);
             }
             finally
             {
-                form.Close();
+                // Closing MainFrm ends the process (MainFrm_FormClosed), so it is only hidden.
+                main.Hide();
             }
         }
     }
