@@ -9,6 +9,7 @@ using CommonUnit.ControlUnit.Language;
 using Model.Entity;
 using Model.Enum;
 using UI;
+using UI.HistoryFolder;
 using UI.MonitorFolder;
 using Xunit;
 
@@ -25,11 +26,13 @@ namespace UnitTests
             return (T)parent.Controls.Find(name, true).First(c => c.Name == name);
         }
 
-        [Fact]
-        public void ListView_OduTable_OneColumnPerOdu_OfflineDashes_OutOfRangeRed()
+        /// <summary>
+        /// What Program.Main and the system search (or the history file) leave behind: the
+        /// language, the ODU types, the configuration of an RHS system with two ODUs (96 header,
+        /// 97 follower) and one IDU.
+        /// </summary>
+        private static void SetUpRhsSystem()
         {
-            // What Program.Main and the system search leave behind: the language, the ODU types,
-            // the configuration of an RHS system with two ODUs (96 header, 97 follower) and one IDU.
             LanguageUnit.SetInitLanguageByWPF("OutType", true);
             if (PubParameterUnit.listOutType.Count == 0)
                 foreach (DictionaryEntry entry in LanguageUnit.SetInitLanguageByWPF("OutType", false))
@@ -44,19 +47,33 @@ namespace UnitTests
                 { "IDU", new List<ConfigTree> { new ConfigTree { address = 1, HPint = 2 } } },
                 { "MS", new List<ConfigTree>() }
             };
-            // One frame in the UI queue: the follower 97 does not answer; the header's
-            // compressor 1 frequency CF1 = 150 is outside 0..100.
+        }
+
+        /// <summary>
+        /// One frame into the UI queue: the follower 97 does not answer; the header has the
+        /// given compressor 1 frequency CF1 and ambient temperature OET.
+        /// </summary>
+        private static void QueueFrame(string cf1, string oet)
+        {
             PubMethodUnit.SetUIDataQueue(new Dictionary<string, object>
             {
                 { "SYSTEM", new List<SystemEntity> { new SystemEntity { DataHave = true, ODUTs = 1, RM = 2, T4 = "30" } } },
                 { "ODU", new List<OutDoorEntity>
                     {
-                        new OutDoorEntity { Address = 96, DataHave = true, FP = "000", CF1 = "150", OET = "31", MHP = "10", ODUTon = "8" },
+                        new OutDoorEntity { Address = 96, DataHave = true, FP = "000", CF1 = cf1, OET = oet, MHP = "10", ODUTon = "8" },
                         new OutDoorEntity { Address = 97, DataHave = false }
                     } },
                 { "IDU", new List<InDoorEntity> { new InDoorEntity { Address = 1, DataHave = true, RunModel = 2, FP = "00" } } },
                 { "MS", new List<MSEntity>() }
             });
+        }
+
+        [Fact]
+        public void ListView_OduTable_OneColumnPerOdu_OfflineDashes_OutOfRangeRed()
+        {
+            SetUpRhsSystem();
+            // CF1 = 150 is outside 0..100.
+            QueueFrame("150", "31");
 
             M_ListDataFrm form = M_ListDataFrm.GetWindow();
             form.Show();
@@ -79,6 +96,32 @@ namespace UnitTests
             {
                 form.Close();
             }
+        }
+
+        [Fact]
+        public void HistoryListView_PlaysWhileOpen_ShowsEachFrameMainFrmHisRefreshes()
+        {
+            SetUpRhsSystem();
+            QueueFrame("60", "31");
+            H_ListDataFrm form = H_ListDataFrm.GetWindow();
+            form.Show();
+            try
+            {
+                // MainFrmHis refreshes the list view on a frame change only while this is set.
+                Assert.True(PubParameterUnit.H_isListChartPlay);
+                DataGridView odu = Find<DataGridView>(form, "outdoor_dgv");
+                Assert.Equal("31", odu.Rows[10].Cells[1].Value);
+                // clsHistory.InsertQuery puts the next frame into the queue, then RefreshData.
+                QueueFrame("60", "28");
+                form.RefreshData();
+                Assert.Equal("28", odu.Rows[10].Cells[1].Value);
+                Assert.Equal(Color.Black, odu.Rows[14].Cells[1].Style.ForeColor);
+            }
+            finally
+            {
+                form.Close();
+            }
+            Assert.False(PubParameterUnit.H_isListChartPlay);
         }
 
         [Fact]
