@@ -5,7 +5,7 @@
 set -u
 root=$(cd "$(dirname "$0")" && pwd)
 if [ -z "${DISPLAY:-}" ]; then
-    Xvfb :99 -screen 0 1280x1024x24 >/dev/null 2>&1 &
+    Xvfb :99 -screen 0 1920x1080x24 >/dev/null 2>&1 &
     export DISPLAY=:99
     sleep 1
 fi

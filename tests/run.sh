@@ -4,9 +4,13 @@
 set -u
 root=$(cd "$(dirname "$0")/.." && pwd)
 cd "$root"
+# The UI once more with WPF defined (MainFrm's popup lines), into a scratch folder: it must compile.
+wpf=$(mktemp -d)
+dotnet build 007_UI/UI.csproj -nologo -v q -p:WPF=true -p:OutputPath=$wpf/out/ -p:IntermediateOutputPath=$wpf/obj/ || exit 1
+rm -rf "$wpf"
 dotnet build VRFService.sln -nologo -v q || exit 1
 if [ -z "${DISPLAY:-}" ]; then
-    Xvfb :97 -screen 0 1280x1024x24 >/dev/null 2>&1 &
+    Xvfb :97 -screen 0 1920x1080x24 >/dev/null 2>&1 &
     xvfb=$!
     export DISPLAY=:97
     sleep 1
