@@ -870,12 +870,12 @@ namespace PlotUnit.ControlUnit
                         tableNameTemp = "IDU_Table";
                         break;
                 }
-                // This property reads column RM from System_Table without an address filter,
-                // whatever the unit type.
-                if (chartShowData.PropertyName.ToLower() == "odurunmodel")
+                // This property (and T4, a system value) reads column RM (T4) from
+                // RefrigerantSystem_Table without an address filter, whatever the unit type.
+                if (chartShowData.PropertyName.ToLower() == "odurunmodel" || chartShowData.PropertyName.ToLower() == "t4")
                 {
-                    tableNameTemp = "System_Table";
-                    propertyString = "RM";
+                    tableNameTemp = "RefrigerantSystem_Table";
+                    propertyString = chartShowData.PropertyName.ToLower() == "t4" ? "T4" : "RM";
                     sql = "select FrameNo, mDateTime, " + propertyString + " from " + tableNameTemp;
                 }
                 else

@@ -549,7 +549,6 @@ namespace PlotUnit.ControlUnit
             this.dgvValue.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.dgvValue.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dgvValue.BackgroundColor = System.Drawing.Color.White;
             this.dgvValue.ColumnHeadersVisible = false;
             this.dgvValue.Location = new System.Drawing.Point(16, 30);
