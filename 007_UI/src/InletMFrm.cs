@@ -19,6 +19,7 @@ namespace UI
         private TextButtonW MonitorTBW;
         private TextButtonW HistoryTBW;
         private TextButtonW textButtonW2;
+        private Panel panel1;
 
         public InletMFrm()
         {
@@ -31,6 +32,7 @@ namespace UI
             this.MonitorTBW = new TextButtonW();
             this.HistoryTBW = new TextButtonW();
             this.textButtonW2 = new TextButtonW();
+            this.panel1 = new Panel();
             this.SuspendLayout();
             this.MonitorTBW.Name = "MonitorTBW";
             this.MonitorTBW.mText = "Monitor";
@@ -44,9 +46,11 @@ namespace UI
             this.textButtonW2.mText = "MS";
             this.textButtonW2.SetBounds(400, 40, 160, 120);
             this.textButtonW2.Click += new EventHandler(this.textButtonW2_Click);
-            this.Controls.Add(this.MonitorTBW);
-            this.Controls.Add(this.HistoryTBW);
-            this.Controls.Add(this.textButtonW2);
+            this.panel1.Dock = DockStyle.Fill;
+            this.panel1.Controls.Add(this.MonitorTBW);
+            this.panel1.Controls.Add(this.HistoryTBW);
+            this.panel1.Controls.Add(this.textButtonW2);
+            this.Controls.Add(this.panel1);
             this.ClientSize = new Size(600, 200);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;

@@ -97,8 +97,14 @@ namespace UI
             timeLbl.Font = new Font(timeLbl.Font.Name, 18); 
         }
 
+        private bool loaded = false;
+
         private void MainFrm_Load(object sender, EventArgs e)
         {
+            // Mono raises Load again when the handle is recreated (ShowInTaskbar set after Show in
+            // LoadFrm): run it once, or a second clock thread doubles RunTime.
+            if (loaded) return;
+            loaded = true;
             PubParameterUnit.P_HistoryMainForm = false;
             this.ControlBox = false;
             DiagnosisTtimeLbl.Text = "";
