@@ -3,7 +3,16 @@ using System.Windows.Forms;
 
 namespace RefriSystemUnit.RHS
 {
-    public class RHS_ODU_6_10 : UserControl
+    /// <summary>
+    /// 热回收系统 6-10HP 室外机(1台压缩机)
+    /// </summary>
+    public class RHS_ODU_6_10 : RefriSysUnitW
     {
+        public RHS_ODU_6_10()
+            : base(new string[] { "HP", "LP", "TC", "TE", "OET", "CT", "T5", "T6", "T7", "EXV1", "EXV2", "ST1Sta", "CFT",
+            "SV1", "SV2", "SV3", "SV4", "SV5", "SV6", "SV7", "SV8",
+            "CF1", "T71", "Ele1", "CRANK1" })
+        {
+        }
     }
 }
