@@ -138,7 +138,7 @@ namespace RefriCycleUnit.Common
             if (ht.Contains("idu"))
             {
                 iduTitle = (string)ht["idu"];
-                titleLbl.Text = iduTitle;
+                ShowInDoor();
             }
             if (ht.Contains("autoswitchw"))
             {

@@ -76,6 +76,7 @@ namespace UI.HistoryFolder
         {
             // 置位后MainFrmHis在每次换帧时调用RefreshData
             PubParameterUnit.H_isRefSysChartPlay = true;
+            // 先显示一帧：室外机控件存在时LanguageUnit才设置室外机标题，语言读完后再显示一次标题
             RefreshData();
             try
             {
@@ -85,6 +86,7 @@ namespace UI.HistoryFolder
             {
                 Logs.LogInfo("历史冷媒系统视图语言初始化异常", ex);
             }
+            RefreshData();
         }
 
         /// <summary>

@@ -76,7 +76,7 @@ namespace UI.MonitorFolder
         private void M_RefriSystemFrm_Load(object sender, EventArgs e)
         {
             PubParameterUnit.H_isRefSysChartPlay = true;
-            // 先显示一帧，室外机与MS控件存在后再读语言(它们的标题由LanguageUnit设置)
+            // 先显示一帧：室外机控件存在时LanguageUnit才设置室外机标题，语言读完后再显示一次标题
             RefreshData();
             try
             {
@@ -86,6 +86,7 @@ namespace UI.MonitorFolder
             {
                 Logs.LogInfo("冷媒系统视图语言初始化异常", ex);
             }
+            RefreshData();
             refreshTimer.Start();
         }
 
