@@ -65,7 +65,7 @@ namespace UI.HistoryFolder
             this.FormBorderStyle = FormBorderStyle.None;
             this.Name = "H_RefriCycleFrm";
             this.Text = "H_RefriCycleFrm";
-            this.WindowState = FormWindowState.Maximized;
+            this.Dock = DockStyle.Fill;
             this.Load += new EventHandler(this.H_RefriCycleFrm_Load);
             this.Activated += new EventHandler(this.H_RefriCycleFrm_Activated);
             this.Deactivate += new EventHandler(this.H_RefriCycleFrm_Deactivate);

@@ -64,7 +64,7 @@ namespace UI.HistoryFolder
             this.FormBorderStyle = FormBorderStyle.None;
             this.Name = "H_RefriSystemFrm";
             this.Text = "H_RefriSystemFrm";
-            this.WindowState = FormWindowState.Maximized;
+            this.Dock = DockStyle.Fill;
             this.Load += new EventHandler(this.H_RefriSystemFrm_Load);
             this.Activated += new EventHandler(this.H_RefriSystemFrm_Activated);
             this.Deactivate += new EventHandler(this.H_RefriSystemFrm_Deactivate);

@@ -66,7 +66,7 @@ namespace UI.MonitorFolder
             this.FormBorderStyle = FormBorderStyle.None;
             this.Name = "M_RefriCycleFrm";
             this.Text = "M_RefriCycleFrm";
-            this.WindowState = FormWindowState.Maximized;
+            this.Dock = DockStyle.Fill;
             this.Load += new EventHandler(this.M_RefriCycleFrm_Load);
             this.Activated += new EventHandler(this.M_RefriCycleFrm_Activated);
             this.Deactivate += new EventHandler(this.M_RefriCycleFrm_Deactivate);

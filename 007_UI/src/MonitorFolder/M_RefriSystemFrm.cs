@@ -65,7 +65,7 @@ namespace UI.MonitorFolder
             this.FormBorderStyle = FormBorderStyle.None;
             this.Name = "M_RefriSystemFrm";
             this.Text = "M_RefriSystemFrm";
-            this.WindowState = FormWindowState.Maximized;
+            this.Dock = DockStyle.Fill;
             this.Load += new EventHandler(this.M_RefriSystemFrm_Load);
             this.Activated += new EventHandler(this.M_RefriSystemFrm_Activated);
             this.Deactivate += new EventHandler(this.M_RefriSystemFrm_Deactivate);
