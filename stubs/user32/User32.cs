@@ -33,13 +33,18 @@ namespace User32Helper
                 {
                     return RemoteWindow.Send(hWnd, msg, wParam, lParam);
                 }
-                // Dragging a borderless window (ReleaseCapture + WM_NCLBUTTONDOWN/WM_SYSCOMMAND)
-                // has no counterpart under Mono's WinForms: nothing is done.
+                Control control = Control.FromHandle((IntPtr)hWnd);
+                // Dragging a borderless window (ReleaseCapture + WM_NCLBUTTONDOWN/WM_SYSCOMMAND):
+                // the form follows the mouse until the left button is released.
                 if (msg == WM_NCLBUTTONDOWN || msg == WM_SYSCOMMAND)
                 {
+                    Form form = control as Form;
+                    if (form != null && !control.InvokeRequired)
+                    {
+                        Drag(form);
+                    }
                     return 0;
                 }
-                Control control = Control.FromHandle((IntPtr)hWnd);
                 if (control == null)
                 {
                     return 0;
@@ -59,6 +64,18 @@ namespace User32Helper
             {
                 Console.Error.WriteLine("user32 SendMessage: " + ex);
                 return 0;
+            }
+        }
+
+        private static void Drag(Form form)
+        {
+            int dx = Cursor.Position.X - form.Left;
+            int dy = Cursor.Position.Y - form.Top;
+            while ((Control.MouseButtons & MouseButtons.Left) != 0)
+            {
+                form.Location = new System.Drawing.Point(Cursor.Position.X - dx, Cursor.Position.Y - dy);
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
             }
         }
 
