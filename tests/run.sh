@@ -16,6 +16,9 @@ if [ -z "${DISPLAY:-}" ]; then
     sleep 1
 fi
 export MONO_IOMAP=all
+# The serial port on the bus stand-in's pty needs its modem-line ioctls answered.
+gcc -shared -fPIC -O2 -o stubs/device/ptyioctl.so stubs/device/ptyioctl.c -ldl || exit 1
+export LD_PRELOAD=$root/stubs/device/ptyioctl.so
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 cd out
 mono "$runner" UnitTests.dll -noshadow -parallel none > ../tests/out.log 2>&1

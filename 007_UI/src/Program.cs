@@ -11,23 +11,32 @@ using Model.Enum;
 
 namespace UI
 {
-    static class Program
+    public static class Program
     {
         [STAThread]
         static void Main()
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            Init();
+            Application.Run(new InletMFrm());
+        }
+
+        /// <summary>
+        /// 读取运行模式、语言与config.ini，设置程序各处共用的参数
+        /// </summary>
+        public static void Init()
+        {
             PubParameterUnit.G_Mode = PubMethodUnit.ReadIniData("SystemConfig", "mode", "online");
             Logs.createFile();
             // 读取默认语种、语种列表与错误信息(flag=true)，之后各窗体只读自己的资源
             LanguageUnit.SetInitLanguageByWPF("OutType", true);
+            PubParameterUnit.listOutType.Clear();
             foreach (DictionaryEntry entry in LanguageUnit.SetInitLanguageByWPF("OutType", false))
             {
                 PubParameterUnit.listOutType.Add(new Languages(entry.Key.ToString(), entry.Value.ToString()));
             }
             LoadSystemConfig();
-            Application.Run(new InletMFrm());
         }
 
         /// <summary>
