@@ -1,11 +1,19 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
+using CommonUnit;
 using CommonUnit.ControlUnit;
+using CommonUnit.ControlUnit.Language;
+using CommonUnit.LogUnit;
+using Model.Entity;
+using Model.Enum;
+using UI.Business;
 
 namespace UI.HistoryFolder
 {
     /// <summary>
-    /// 历史系统状态视图
+    /// 历史系统状态视图：显示 clsHistory 放入 UI 队列的回放帧，内机不可点选
     /// </summary>
     public partial class H_SystemStatusFrm : Form
     {
@@ -33,8 +41,203 @@ namespace UI.HistoryFolder
 
         public Label HisMainDateTxb { get; set; }
 
+        private System.ComponentModel.IContainer components = null;
+        private Panel panel1;
+        private TitleW titleW1;
+        private SystemSystemW systemSystemW1;
+        private AutoScrollPanel autoScrollPanel1;
+
+        //室外机、室内机控件，按地址
+        private Dictionary<int, SystemOutDoorW> dicOutDoor = new Dictionary<int, SystemOutDoorW>();
+        private Dictionary<int, SystemInDoorW> dicInDoor = new Dictionary<int, SystemInDoorW>();
+
+        public H_SystemStatusFrm()
+        {
+            InitializeComponent();
+        }
+
+        private void H_SystemStatusFrm_Load(object sender, EventArgs e)
+        {
+            this.CreateUnits();
+            try
+            {
+                LanguageUnit.SetInitLanguage(this, this.Name, false);
+            }
+            catch (Exception ex)
+            {
+                Logs.LogInfo("历史系统状态图语言初始化异常", ex);
+            }
+            //播放时 MainFrmHis 换帧后调用 RefreshData
+            PubParameterUnit.H_isSysStaChartPlay = true;
+            this.RefreshData();
+        }
+
+        /// <summary>
+        /// 按配置树建室外机与室内机控件：第一行室外机，下面室内机按面板宽度换行
+        /// </summary>
+        private void CreateUnits()
+        {
+            List<ConfigTree> oduList = MonitorBusiness.GetConfigTreeList("ODU");
+            List<ConfigTree> iduList = MonitorBusiness.GetConfigTreeList("IDU");
+            int x = 10;
+            if (oduList != null)
+            {
+                foreach (ConfigTree configTree in oduList)
+                {
+                    SystemOutDoorW outDoorW = new SystemOutDoorW(configTree.Node1Text, configTree.address.ToString());
+                    outDoorW.Tag = "systemOutDoorW";
+                    outDoorW.Location = new Point(x, 10);
+                    this.autoScrollPanel1.Controls.Add(outDoorW);
+                    this.dicOutDoor[configTree.address] = outDoorW;
+                    x += outDoorW.Width + 10;
+                }
+            }
+            if (iduList != null)
+            {
+                //室内机背景图(运行、停机、离线，各有选中图)，都以 0 为缺省键
+                Dictionary<int, Bitmap> listOn = new Dictionary<int, Bitmap> { { 0, Properties.Resources.SysInDoorOn } };
+                Dictionary<int, Bitmap> listClick = new Dictionary<int, Bitmap> { { 0, Properties.Resources.SysInDoorClick } };
+                Dictionary<int, Bitmap> listOff = new Dictionary<int, Bitmap> { { 0, Properties.Resources.SysInDoorOff } };
+                Dictionary<int, Bitmap> listOffClick = new Dictionary<int, Bitmap> { { 0, Properties.Resources.SysInDoorOffClick } };
+                Dictionary<int, Bitmap> listOffLine = new Dictionary<int, Bitmap> { { 0, Properties.Resources.SysInDoorOffLine } };
+                Dictionary<int, Bitmap> listOffLineClick = new Dictionary<int, Bitmap> { { 0, Properties.Resources.SysInDoorOffLineClick } };
+                int columns = Math.Max(1, (this.autoScrollPanel1.ClientSize.Width - 10) / 138);
+                int i = 0;
+                foreach (ConfigTree configTree in iduList)
+                {
+                    SystemInDoorW inDoorW = new SystemInDoorW(listOn, listClick, listOff, listOffClick, listOffLine, listOffLineClick,
+                        configTree.InDoorEnum, true, configTree.address.ToString(), PubMethodUnit.p_funGetIDUHpKBtuByUnit(configTree.HPint).ToString());
+                    inDoorW.Address = configTree.address.ToString();
+                    inDoorW.Tag = "systemInDoorW";
+                    inDoorW.BorderStyle = BorderStyle.FixedSingle;
+                    inDoorW.Location = new Point(10 + (i % columns) * 138, 126 + (i / columns) * 161);
+                    this.autoScrollPanel1.Controls.Add(inDoorW);
+                    this.dicInDoor[configTree.address] = inDoorW;
+                    i++;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 显示 UI 队列中最新的一帧(clsHistory.InsertQuery 放入的当前回放帧)
+        /// </summary>
         public void RefreshData()
         {
+            Dictionary<string, object> dicData = (Dictionary<string, object>)PubMethodUnit.GetUIDataQueue(E_Queue.NewestData);
+            if (dicData == null)
+                return;
+            try
+            {
+                //队列中的帧其它视图也要用，换算在副本上做
+                Dictionary<string, object> dicShow = (Dictionary<string, object>)PubMethodUnit.Clone(dicData);
+                List<SystemEntity> systemEntityList = (List<SystemEntity>)dicShow["SYSTEM"];
+                if (systemEntityList.Count > 0)
+                    this.systemSystemW1.SetValues(systemEntityList[0]);
+                foreach (OutDoorEntity outDoorEntity in (List<OutDoorEntity>)dicShow["ODU"])
+                {
+                    if (this.dicOutDoor.ContainsKey(outDoorEntity.Address))
+                        this.dicOutDoor[outDoorEntity.Address].SetValues(outDoorEntity);
+                }
+                foreach (InDoorEntity inDoorEntity in (List<InDoorEntity>)dicShow["IDU"])
+                {
+                    inDoorEntity.SetTemperature = MonitorBusiness.SettingTempByModel(inDoorEntity.DSPRT, inDoorEntity.DSPHT, inDoorEntity.RunModel);
+                    inDoorEntity.WSP = MonitorBusiness.GetWSPStr(inDoorEntity.WSP);
+                    if (this.dicInDoor.ContainsKey(inDoorEntity.Address))
+                        this.dicInDoor[inDoorEntity.Address].SetValues(inDoorEntity);
+                }
+            }
+            catch (Exception ex)
+            {
+                Logs.LogInfo("历史系统状态图显示异常", ex);
+            }
+        }
+
+        /// <summary>
+        /// 本视图为当前子窗体：本按钮显示选中图，其它已打开视图的按钮显示背景图
+        /// </summary>
+        private void H_SystemStatusFrm_Activated(object sender, EventArgs e)
+        {
+            PubParameterUnit.G_CurMdiChildName = this.Name;
+            // MainFrmHis.systemStatusBT_Click 不交左侧按钮
+            if (SysStaBtn == null)
+                return;
+            if (PubParameterUnit.H_isRefSysChartPlay)
+                RefriSysBtn.BackgroundImage = RefriSysBtn.Btnbackimage;
+            if (PubParameterUnit.H_isRefCycChartPlay)
+                RefriCycleBtn.BackgroundImage = RefriCycleBtn.Btnbackimage;
+            if (PubParameterUnit.H_isGraphsChartPlay)
+                GraphsChartBtn.BackgroundImage = GraphsChartBtn.Btnbackimage;
+            if (PubParameterUnit.H_isListChartPlay)
+                ListDataBtn.BackgroundImage = ListDataBtn.Btnbackimage;
+            if (PubParameterUnit.H_isCodeChartPlay)
+                CodeListBtn.BackgroundImage = CodeListBtn.Btnbackimage;
+            SysStaBtn.BackgroundImage = SysStaBtn.Btnfrontimage;
+        }
+
+        private void H_SystemStatusFrm_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            PubParameterUnit.H_isSysStaChartPlay = false;
+            if (SysStaBtn != null)
+                SysStaBtn.BackgroundImage = SysStaBtn.Btnleaveimage;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.titleW1 = new CommonUnit.ControlUnit.TitleW();
+            this.systemSystemW1 = new CommonUnit.ControlUnit.SystemSystemW();
+            this.autoScrollPanel1 = new CommonUnit.ControlUnit.AutoScrollPanel();
+            this.panel1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // titleW1
+            // 
+            this.titleW1.Name = "titleW1";
+            this.titleW1.Tag = "titleW";
+            this.titleW1.Text = "titleW1";
+            // 
+            // systemSystemW1
+            // 
+            this.systemSystemW1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.systemSystemW1.Name = "systemSystemW1";
+            this.systemSystemW1.Tag = "systemSystemW";
+            // 
+            // autoScrollPanel1
+            // 
+            this.autoScrollPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.autoScrollPanel1.Name = "autoScrollPanel1";
+            // 
+            // panel1
+            // 
+            this.panel1.Controls.Add(this.autoScrollPanel1);
+            this.panel1.Controls.Add(this.systemSystemW1);
+            this.panel1.Controls.Add(this.titleW1);
+            this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel1.Name = "panel1";
+            // 
+            // H_SystemStatusFrm
+            // 
+            this.BackColor = System.Drawing.Color.White;
+            this.ClientSize = new System.Drawing.Size(1100, 680);
+            this.Controls.Add(this.panel1);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.Name = "H_SystemStatusFrm";
+            this.Text = "H_SystemStatusFrm";
+            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.Activated += new System.EventHandler(this.H_SystemStatusFrm_Activated);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.H_SystemStatusFrm_FormClosed);
+            this.Load += new System.EventHandler(this.H_SystemStatusFrm_Load);
+            this.panel1.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
     }
 }
