@@ -102,8 +102,6 @@ namespace CommonUnit.ControlUnit
             this.lblHP.Text = string.IsNullOrEmpty(outDoorEntity.MHP) ? "--" : outDoorEntity.MHP;
             this.lblOET.Text = string.IsNullOrEmpty(outDoorEntity.OET) ? "--" : outDoorEntity.OET;
             this.lblFaultCode.Text = string.IsNullOrEmpty(outDoorEntity.FP) ? "--" : outDoorEntity.FP;
-            // "00" 为无故障，其它代码红色显示
-            this.lblFaultCode.ForeColor = (this.lblFaultCode.Text == "00" || this.lblFaultCode.Text == "--") ? Color.Black : Color.Red;
         }
 
         public void SetLanguageValue(Hashtable ht)

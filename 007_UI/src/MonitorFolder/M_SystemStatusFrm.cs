@@ -85,6 +85,8 @@ namespace UI.MonitorFolder
         /// </summary>
         private void CreateUnits()
         {
+            //先按停靠排好面板，室内机按面板宽度换行
+            this.PerformLayout();
             List<ConfigTree> oduList = MonitorBusiness.GetConfigTreeList("ODU");
             List<ConfigTree> iduList = MonitorBusiness.GetConfigTreeList("IDU");
             int x = 10;
@@ -109,7 +111,6 @@ namespace UI.MonitorFolder
                 Dictionary<int, Bitmap> listOffClick = new Dictionary<int, Bitmap> { { 0, Properties.Resources.SysInDoorOffClick } };
                 Dictionary<int, Bitmap> listOffLine = new Dictionary<int, Bitmap> { { 0, Properties.Resources.SysInDoorOffLine } };
                 Dictionary<int, Bitmap> listOffLineClick = new Dictionary<int, Bitmap> { { 0, Properties.Resources.SysInDoorOffLineClick } };
-                int columns = Math.Max(1, (this.autoScrollPanel1.ClientSize.Width - 10) / 138);
                 int i = 0;
                 foreach (ConfigTree configTree in iduList)
                 {
@@ -118,8 +119,10 @@ namespace UI.MonitorFolder
                     inDoorW.Address = configTree.address.ToString();
                     inDoorW.Tag = "systemInDoorW";
                     inDoorW.BorderStyle = BorderStyle.FixedSingle;
-                    inDoorW.Location = new Point(10 + (i % columns) * 138, 126 + (i / columns) * 161);
+                    //加入面板后按缩放后的大小排列
                     this.autoScrollPanel1.Controls.Add(inDoorW);
+                    int columns = Math.Max(1, (this.autoScrollPanel1.ClientSize.Width - 10) / (inDoorW.Width + 10));
+                    inDoorW.Location = new Point(10 + (i % columns) * (inDoorW.Width + 10), 126 + (i / columns) * (inDoorW.Height + 10));
                     this.dicInDoor[configTree.address] = inDoorW;
                     i++;
                 }
