@@ -15,8 +15,20 @@ namespace UnitTests
     /// <summary>
     /// The system status view (M_SystemStatusFrm) as MainFrm opens it, fed by a frame in the UI queue.
     /// </summary>
-    public class SystemStatusTests
+    public class SystemStatusTests : IDisposable
     {
+        // The view reads these globals; they are put back after each test for the other tests.
+        private readonly SystemConfig systemConfig = PubParameterUnit.G_SystemConfig;
+        private readonly E_Temperature temperatureType = PubParameterUnit.G_TemperatureType;
+        private readonly Dictionary<string, List<ConfigTree>> systemAddress = PubParameterUnit.G_dicSystemAddress;
+
+        public void Dispose()
+        {
+            PubParameterUnit.G_SystemConfig = systemConfig;
+            PubParameterUnit.G_TemperatureType = temperatureType;
+            PubParameterUnit.G_dicSystemAddress = systemAddress;
+        }
+
         /// <summary>
         /// Config tree and one frame as clsMonitor leaves them: ODU 96, IDUs 1 and 5; C0 reports 2 IDUs;
         /// IDU 5 cools (mode 2) with DSPRT 24, IDU 1 does not answer.
