@@ -19,9 +19,11 @@ export MONO_IOMAP=all
 # The serial port on the bus stand-in's pty needs its modem-line ioctls answered.
 gcc -shared -fPIC -O2 -o stubs/device/ptyioctl.so stubs/device/ptyioctl.c -ldl || exit 1
 export LD_PRELOAD=$root/stubs/device/ptyioctl.so
-runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
+# The runner sits beside the program, so Application.StartupPath (config.ini, DBFolder, logs) is out/.
+t=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472
+cp $t/xunit.console.exe $t/xunit.console.exe.config $t/xunit.runner.*.dll out/
 cd out
-mono "$runner" UnitTests.dll -noshadow -parallel none > ../tests/out.log 2>&1
+mono xunit.console.exe UnitTests.dll -noshadow -parallel none > ../tests/out.log 2>&1
 rc=$?
 cat ../tests/out.log
 [ -n "${xvfb:-}" ] && kill $xvfb

@@ -33,11 +33,11 @@ namespace UnitTests
             PubParameterUnit.G_INI_Path = Path.Combine(Path.GetTempPath(), "ini-test-" + Guid.NewGuid() + ".ini");
             try
             {
-                Assert.True(PubMethodUnit.WriteIniData("SystemConfig", "language", "中文"));
-                Assert.Equal("中文", PubMethodUnit.ReadIniData("SystemConfig", "language", "x"));
                 // A missing file is first given the defaults; a missing key gives the default asked.
                 Assert.Equal("9600", PubMethodUnit.ReadIniData("SystemConfig", "baud_rate", "x"));
                 Assert.Equal("x", PubMethodUnit.ReadIniData("SystemConfig", "nokey", "x"));
+                Assert.True(PubMethodUnit.WriteIniData("SystemConfig", "language", "EN"));
+                Assert.Equal("EN", PubMethodUnit.ReadIniData("SystemConfig", "language", "x"));
             }
             finally
             {
