@@ -2830,17 +2830,18 @@ namespace BLL
         {
             try
             {
-                // m_boolThreadEnd is set only after the flush; setting it earlier would let
-                // subLastClear close the port too soon.
+                // m_boolThreadEnd is set only after the flush and the end of DBApp; setting it
+                // earlier would let subLastClear close the port, and the program exit, too soon.
                 subUnlockAndToDB();
-                m_boolThreadEnd = true;
 
                 if (PublicAPI.CheckProcessIsExist())
                     PublicAPI.CloseDBApp();
+                m_boolThreadEnd = true;
 
             }
             catch (Exception ex)
             {
+                m_boolThreadEnd = true;
                 bool boolReturn = funClosePort();
                 Logs.LogInfo("最后关闭线程、解锁、关闭COM口出错！", ex);
             }
