@@ -12,6 +12,7 @@ namespace UI
     /// </summary>
     public partial class DiagnosisResult : Form
     {
+        private Panel panel1;
         private Label resultLbl;
         private DataGridView diagnosisResult_dgv;
         private Button closeBtn;
@@ -26,6 +27,7 @@ namespace UI
 
         private void InitializeComponent()
         {
+            this.panel1 = new Panel();
             this.resultLbl = new Label();
             this.diagnosisResult_dgv = new DataGridView();
             this.closeBtn = new Button();
@@ -45,9 +47,13 @@ namespace UI
             this.closeBtn.Text = "OK";
             this.closeBtn.SetBounds(334, 356, 132, 30);
             this.closeBtn.Click += new EventHandler(this.closeBtn_Click);
-            this.Controls.Add(this.resultLbl);
-            this.Controls.Add(this.diagnosisResult_dgv);
-            this.Controls.Add(this.closeBtn);
+            //语言资源只对容器(Panel)内的表格设定表头
+            this.panel1.Name = "panel1";
+            this.panel1.Dock = DockStyle.Fill;
+            this.panel1.Controls.Add(this.resultLbl);
+            this.panel1.Controls.Add(this.diagnosisResult_dgv);
+            this.panel1.Controls.Add(this.closeBtn);
+            this.Controls.Add(this.panel1);
             this.BackColor = Color.White;
             this.ClientSize = new Size(800, 396);
             this.Font = new Font("Segoe UI", 9F);

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using BLL;
 using CommonUnit;
 using CommonUnit.ControlUnit.Language;
+using UI.MonitorFolder;
 using Xunit;
 
 namespace UnitTests
@@ -48,6 +49,64 @@ namespace UnitTests
             Assert.Equal(string.Join(",", PubParameterUnit.faultODU), lines[0]);
             Assert.StartsWith("0,2024-01-03,96,", lines[3]);
             Assert.Equal(50, lines[4].Split(',').Length);
+        }
+
+        /// <summary>
+        /// From the program's start on the stand-in: MainFrm's seventh left button opens the
+        /// fault view, which reads the three groups of 30 records while the monitor loop pauses.
+        /// The stand-in answers records 0..27 of each group (one ODU) and leaves 28 and 29 silent:
+        /// the view shows 3 x 28 ODU records, none for the silent ones.
+        /// </summary>
+        [Fact]
+        public void FaultView_ReadOnTheStandIn_ShowsItsValidRecordsAndSkipsTheSilentOnes()
+        {
+            using (MonitorSession session = new MonitorSession(Settings(28)))
+            {
+                Click(session.Main, "FaultBtn");
+                M_FaultRecordFrm view = session.Main.MdiChildren.OfType<M_FaultRecordFrm>().Single();
+                DataGridView odu = Find<DataGridView>(view, "faultODU_dgv");
+                try
+                {
+                    Assert.True(MonitorSession.Pump(() => odu.Rows.Count > 0, 90000), "no code 12 from the fault read");
+                    Assert.Equal(84, odu.Rows.Count);
+                    Assert.Equal(84, Find<DataGridView>(view, "faultSystem_dgv").Rows.Count);
+                    Assert.Equal(84, Find<DataGridView>(view, "faultMS_dgv").Rows.Count);
+                    DataTable table = clsFaultRecordData.tableFaultODUData;
+                    Assert.Same(table, odu.DataSource);
+                    // Columns named by the language file, in FaultRHSOutDoorEntity's property order.
+                    Assert.Equal(50, table.Columns.Count);
+                    Assert.Equal("Type", table.Columns[3].ColumnName);
+                    for (int group = 0; group < 3; group++)
+                        Assert.Equal(28, table.Select("GroupNo = '" + group + "'").Length);
+                    Assert.Equal("96", table.Rows[0]["Address"]);
+                    Assert.Equal("RHS", table.Rows[0]["Type"]);
+                    Assert.True(Find<Button>(view, "exportBtn").Enabled);
+                }
+                finally
+                {
+                    view.Close();
+                }
+            }
+        }
+
+        /// <summary>Settings of the stand-in: one RHS system, one ODU, all 96 IDU addresses (none silent during addressing), MS boxes.</summary>
+        internal static string Settings(int faultRecords)
+        {
+            return "{\"systems\": {\"0\": {\"model\": 1, \"odus\": [0], \"idus\": [" + string.Join(", ", Enumerable.Range(0, 96))
+                + "], \"ms\": [[1, 2], [5]]}}, \"fault_records\": " + faultRecords + "}";
+        }
+
+        internal static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).First(c => c.Name == name);
+        }
+
+        /// <summary>A click on one of MainFrm's controls, as the mouse gives it.</summary>
+        internal static void Click(Control parent, string name)
+        {
+            Control control = Find<Control>(parent, name);
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(control, new object[] { EventArgs.Empty });
         }
 
         internal static string TestFolder(string name)

@@ -27,6 +27,7 @@ namespace UI.MonitorFolder
             return instance;
         }
 
+        private Panel panel1;
         private Label ExportFileFrmExportData;
         private CheckBox ODUchkBox;
         private CheckBox IDUchkBox;
@@ -50,6 +51,7 @@ namespace UI.MonitorFolder
 
         private void InitializeComponent()
         {
+            this.panel1 = new Panel();
             this.ExportFileFrmExportData = new Label();
             this.ODUchkBox = new CheckBox();
             this.IDUchkBox = new CheckBox();
@@ -121,21 +123,25 @@ namespace UI.MonitorFolder
             this.Quitbtn.Text = "Quit";
             this.Quitbtn.SetBounds(214, 240, 140, 32);
             this.Quitbtn.Click += new EventHandler(this.Quitbtn_Click);
-            this.Controls.Add(this.ExportFileFrmExportData);
-            this.Controls.Add(this.ODUchkBox);
-            this.Controls.Add(this.IDUchkBox);
-            this.Controls.Add(this.MSchkBox);
-            this.Controls.Add(this.ExportFileFrmExportFormat);
-            this.Controls.Add(this.ExFormatComBoxW);
-            this.Controls.Add(this.startTimeLbl);
-            this.Controls.Add(this.startTimeDTP);
-            this.Controls.Add(this.endTimeLbl);
-            this.Controls.Add(this.endTimeDTP);
-            this.Controls.Add(this.pathLbl);
-            this.Controls.Add(this.pathTxt);
-            this.Controls.Add(this.pathBtn);
-            this.Controls.Add(this.Exportbtn);
-            this.Controls.Add(this.Quitbtn);
+            this.panel1.Controls.Add(this.ExportFileFrmExportData);
+            this.panel1.Controls.Add(this.ODUchkBox);
+            this.panel1.Controls.Add(this.IDUchkBox);
+            this.panel1.Controls.Add(this.MSchkBox);
+            this.panel1.Controls.Add(this.ExportFileFrmExportFormat);
+            this.panel1.Controls.Add(this.ExFormatComBoxW);
+            this.panel1.Controls.Add(this.startTimeLbl);
+            this.panel1.Controls.Add(this.startTimeDTP);
+            this.panel1.Controls.Add(this.endTimeLbl);
+            this.panel1.Controls.Add(this.endTimeDTP);
+            this.panel1.Controls.Add(this.pathLbl);
+            this.panel1.Controls.Add(this.pathTxt);
+            this.panel1.Controls.Add(this.pathBtn);
+            this.panel1.Controls.Add(this.Exportbtn);
+            this.panel1.Controls.Add(this.Quitbtn);
+            //语言资源只对容器(Panel)内的下拉框填入两项
+            this.panel1.Name = "panel1";
+            this.panel1.Dock = DockStyle.Fill;
+            this.Controls.Add(this.panel1);
             this.BackColor = Color.White;
             this.ClientSize = new Size(400, 290);
             this.Font = new Font("Segoe UI", 9F);

@@ -1,0 +1,124 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Ports;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using BLL;
+using CommonUnit;
+using CommonUnit.ControlUnit.Language;
+using Model.Entity;
+using Model.Enum;
+using UI;
+
+namespace UnitTests
+{
+    /// <summary>
+    /// The program from its start on the device stand-in (stubs/device, on /dev/ttyUSB14): the
+    /// state Program.Main leaves (language, ODU types, configuration with the stand-in's port),
+    /// then the inlet's Monitor entry (LoadFrm: search, addressing, DBApp), until MainFrm is open
+    /// and clsMonitor's loop polls and records. Everything runs on the calling thread, whose
+    /// messages Pump runs. Needs the tests' working folder out/ as the program's folder (tests/run.sh)
+    /// and LD_PRELOAD of stubs/device/ptyioctl.so. Dispose stops the loop (clsMonitor.subLastClear:
+    /// last rows to DBApp, DBApp ended, port closed) and the stand-in; MainFrm is only hidden,
+    /// because closing it ends the process.
+    /// </summary>
+    internal sealed class MonitorSession : IDisposable
+    {
+        public const string Device = "/dev/ttyUSB14";
+        private readonly string settings;
+
+        public MainFrm Main { get; private set; }
+
+        /// <param name="settingsJson">the stand-in's settings (stubs/device/start.sh)</param>
+        public MonitorSession(string settingsJson)
+        {
+            settings = Path.Combine(Path.GetTempPath(), "vrf-fault-" + Guid.NewGuid().ToString("N") + ".json");
+            File.WriteAllText(settings, settingsJson);
+            RunDeviceScript("start.sh", settings);
+            try
+            {
+                PubParameterUnit.G_Mode = "online";
+                LanguageUnit.SetInitLanguageByWPF("OutType", true);
+                if (PubParameterUnit.listOutType.Count == 0)
+                    foreach (DictionaryEntry entry in LanguageUnit.SetInitLanguageByWPF("OutType", false))
+                        PubParameterUnit.listOutType.Add(new Languages(entry.Key.ToString(), entry.Value.ToString()));
+                PubParameterUnit.G_SystemConfig = new SystemConfig
+                {
+                    CPort = Device, CModel = E_SystemModel.AUTO, CAddress = "Auto", CFrequency = "1", CFrequencyStr = "1s",
+                    CStopBit = StopBits.One, CBaudRate = "9600", CParity = Parity.None, CDataBit = "_8", CUnit = "0",
+                    CLanguage = "EN", Cdbfolder = "0", Cdbname = "0", CTimeInterval = 5,
+                    CWhileSetEntityDic = new Dictionary<int, List<WhileSetEntity>>()
+                };
+                LoadFrm load = new LoadFrm();
+                load.is_Monitor = true;
+                load.inletMFrm = new InletMFrm();
+                load.Show();
+                Pump(() => OpenMain() != null, 120000);
+                Main = OpenMain();
+                if (Main == null)
+                    throw new InvalidOperationException("MainFrm did not open on the device stand-in");
+            }
+            catch
+            {
+                RunDeviceScript("stop.sh", "");
+                throw;
+            }
+        }
+
+        private static MainFrm OpenMain()
+        {
+            return Application.OpenForms.OfType<MainFrm>().FirstOrDefault(f => f.Visible && (int)f.Handle == PublicAPI.MainFrmHandle);
+        }
+
+        /// <summary>
+        /// Runs this thread's messages (the program's threads reach the windows through
+        /// SendMessage, i.e. Control.Invoke) until done or the time is up.
+        /// </summary>
+        public static bool Pump(Func<bool> done, int milliseconds)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done())
+            {
+                if (watch.ElapsedMilliseconds > milliseconds)
+                    return false;
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        public void Dispose()
+        {
+            try
+            {
+                if (Main != null)
+                    Main.Hide();
+                clsMonitor.subLastClear();
+            }
+            finally
+            {
+                RunDeviceScript("stop.sh", "");
+                File.Delete(settings);
+            }
+        }
+
+        private static void RunDeviceScript(string script, string args)
+        {
+            ProcessStartInfo info = new ProcessStartInfo("bash", "../stubs/device/" + script + " " + args);
+            info.UseShellExecute = false;
+            info.RedirectStandardOutput = true;
+            info.EnvironmentVariables["ACBUS_DEVICE"] = Device;
+            info.EnvironmentVariables["ACBUS_LINE"] = "/tmp/acbus-fault-test.sim";
+            info.EnvironmentVariables["ACBUS_RUN"] = "/tmp/acbus-fault-test";
+            using (Process process = Process.Start(info))
+            {
+                process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+            }
+        }
+    }
+}
