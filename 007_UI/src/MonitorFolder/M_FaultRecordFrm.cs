@@ -84,9 +84,10 @@ namespace UI.MonitorFolder
             this.FormBorderStyle = FormBorderStyle.None;
             this.Name = "M_FaultRecordFrm";
             this.Text = "M_FaultRecordFrm";
-            this.WindowState = FormWindowState.Maximized;
+            this.Dock = DockStyle.Fill;
             this.Load += new EventHandler(this.M_FaultRecordFrm_Load);
             this.Activated += new EventHandler(this.M_FaultRecordFrm_Activated);
+            this.Deactivate += new EventHandler(this.M_FaultRecordFrm_Deactivate);
             this.FormClosed += new FormClosedEventHandler(this.M_FaultRecordFrm_FormClosed);
             this.ResumeLayout(false);
         }
@@ -104,6 +105,7 @@ namespace UI.MonitorFolder
 
         private void M_FaultRecordFrm_Load(object sender, EventArgs e)
         {
+            PubParameterUnit.H_isFaultChartPlay = true;
             try
             {
                 LanguageUnit.SetInitLanguage(this, this.Name, false);
@@ -145,9 +147,12 @@ namespace UI.MonitorFolder
         private void M_FaultRecordFrm_Activated(object sender, EventArgs e)
         {
             PubParameterUnit.G_CurMdiChildName = this.Name;
-            PubParameterUnit.H_isFaultChartPlay = true;
-            if (FaultBtn != null)
-                FaultBtn.BackgroundImage = FaultBtn.Btnfrontimage;
+            FaultBtn.BackgroundImage = FaultBtn.Btnfrontimage;
+        }
+
+        private void M_FaultRecordFrm_Deactivate(object sender, EventArgs e)
+        {
+            FaultBtn.BackgroundImage = FaultBtn.Btnbackimage;
         }
 
         private void M_FaultRecordFrm_FormClosed(object sender, FormClosedEventArgs e)
@@ -155,8 +160,7 @@ namespace UI.MonitorFolder
             //关闭时停止仍在进行的读取
             clsFaultRecordRead.subFaultRecordReadStop();
             PubParameterUnit.H_isFaultChartPlay = false;
-            if (FaultBtn != null)
-                FaultBtn.BackgroundImage = FaultBtn.Btnleaveimage;
+            FaultBtn.BackgroundImage = FaultBtn.Btnleaveimage;
         }
     }
 }
