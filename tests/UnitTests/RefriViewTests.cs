@@ -28,6 +28,8 @@ namespace UnitTests
         {
             // unit 1: pressures are shown converted from MPa, so the views show what MonitorBusiness computed
             PubParameterUnit.G_SystemConfig = new SystemConfig { CUnit = "1" };
+            // the device's unit (C0 [40] b5 at addressing) as unit 1, whatever a system search before left
+            PubParameterUnit.G_TemperatureType = Model.Enum.E_Temperature.Fahrenheit;
             var system = new SystemEntity { DataHave = true, ODUTs = model, RM = 2 };
             var odus = oduHP.Select((mhp, i) => new OutDoorEntity { DataHave = true, Address = 96 + i, ODUTs = model.ToString(), MHP = mhp, HP = hp, LP = "0.85", HRHE = "3" }).ToList();
             var ms = msAddresses.Select(a => new MSEntity { DataHave = true, Address = a, MLP2 = "0.8" }).ToList();
