@@ -16,15 +16,14 @@ if [ -z "${DISPLAY:-}" ]; then
     sleep 1
 fi
 export MONO_IOMAP=all
-runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
-# tests on the device stand-in open its pty: Mono's SerialPort.Open needs stubs/device's ioctl shim
-so=$root/stubs/device/ptyioctl.so
-[ -e "$so" ] || gcc -shared -fPIC -O2 -o "$so" "$root/stubs/device/ptyioctl.c" -ldl
-# The runner runs from out/, so that Application.StartupPath is the program's folder, as the code
-# expects (config.ini, DBFolder\, DBApp.exe that the monitor starts).
-cp -n "$(dirname "$runner")"/xunit.* out/
+# The serial port on the bus stand-in's pty needs its modem-line ioctls answered.
+gcc -shared -fPIC -O2 -o stubs/device/ptyioctl.so stubs/device/ptyioctl.c -ldl || exit 1
+export LD_PRELOAD=$root/stubs/device/ptyioctl.so
+# The runner sits beside the program, so Application.StartupPath (config.ini, DBFolder, logs) is out/.
+t=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472
+cp $t/xunit.console.exe $t/xunit.console.exe.config $t/xunit.runner.*.dll out/
 cd out
-LD_PRELOAD="$so" mono xunit.console.exe UnitTests.dll -noshadow -parallel none > ../tests/out.log 2>&1
+mono xunit.console.exe UnitTests.dll -noshadow -parallel none > ../tests/out.log 2>&1
 rc=$?
 cat ../tests/out.log
 [ -n "${xvfb:-}" ] && kill $xvfb
