@@ -1,26 +1,20 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using System.IO.Ports;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using BLL;
 using CommonUnit;
-using CommonUnit.ControlUnit.Language;
-using Model.Entity;
-using Model.Enum;
 using UI;
 
 namespace UnitTests
 {
     /// <summary>
     /// The program from its start on the device stand-in (stubs/device, on /dev/ttyUSB14): the
-    /// state Program.Main leaves (language, ODU types, configuration with the stand-in's port),
-    /// then the inlet's Monitor entry (LoadFrm: search, addressing, DBApp), until MainFrm is open
-    /// and clsMonitor's loop polls and records. Everything runs on the calling thread, whose
+    /// state Program.Main leaves (Program.Init, with the stand-in's port), then the inlet's
+    /// Monitor entry (LoadFrm: search, addressing, DBApp), until MainFrm is open and clsMonitor's
+    /// loop polls and records. Everything runs on the calling thread, whose
     /// messages Pump runs. Needs the tests' working folder out/ as the program's folder (tests/run.sh)
     /// and LD_PRELOAD of stubs/device/ptyioctl.so. Dispose stops the loop (clsMonitor.subLastClear:
     /// last rows to DBApp, DBApp ended, port closed) and the stand-in; MainFrm is only hidden,
@@ -41,18 +35,9 @@ namespace UnitTests
             RunDeviceScript("start.sh", settings);
             try
             {
-                PubParameterUnit.G_Mode = "online";
-                LanguageUnit.SetInitLanguageByWPF("OutType", true);
-                if (PubParameterUnit.listOutType.Count == 0)
-                    foreach (DictionaryEntry entry in LanguageUnit.SetInitLanguageByWPF("OutType", false))
-                        PubParameterUnit.listOutType.Add(new Languages(entry.Key.ToString(), entry.Value.ToString()));
-                PubParameterUnit.G_SystemConfig = new SystemConfig
-                {
-                    CPort = Device, CModel = E_SystemModel.AUTO, CAddress = "Auto", CFrequency = "1", CFrequencyStr = "1s",
-                    CStopBit = StopBits.One, CBaudRate = "9600", CParity = Parity.None, CDataBit = "_8", CUnit = "0",
-                    CLanguage = "EN", Cdbfolder = "0", Cdbname = "0", CTimeInterval = 5,
-                    CWhileSetEntityDic = new Dictionary<int, List<WhileSetEntity>>()
-                };
+                // Program.Main before the inlet, then the stand-in's port in place of config.ini's
+                Program.Init();
+                PubParameterUnit.G_SystemConfig.CPort = Device;
                 LoadFrm load = new LoadFrm();
                 load.is_Monitor = true;
                 load.inletMFrm = new InletMFrm();
