@@ -186,8 +186,14 @@ namespace UI
         [DllImport("user32.dll", EntryPoint = "ReleaseCapture", CharSet = CharSet.Unicode)]
         public static extern bool ReleaseCapture();
 
+        private bool loaded = false;
+
         private void MainFrmHis_Load(object sender, EventArgs e)
         {
+            // Mono raises Load again when the handle is recreated (ShowInTaskbar set after Show in
+            // LoadFrm): run it once, or the run-mode table and the search lists are filled twice.
+            if (loaded) return;
+            loaded = true;
             PubParameterUnit.P_HistoryMainForm = true;
             // A hWndInsertAfter of -1 makes the window topmost; flags 0x0002 and 0x0001 keep the
             // current position and size, so the zero coordinates are ignored.
