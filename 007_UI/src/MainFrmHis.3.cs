@@ -819,6 +819,13 @@ namespace UI
         /// <param name="reslut"></param>
         private void SearchComplete(IAsyncResult reslut)
         {
+            // Under Mono a scroll bar moved from this thread-pool thread can wait forever on the X
+            // server, so the rest runs on the UI thread.
+            if (hScrollBar1.InvokeRequired)
+            {
+                this.Invoke(new AsyncCallback(SearchComplete), reslut);
+                return;
+            }
             // The callback runs on a thread-pool thread after the background search ends.
             // EndInvoke must be called to finish the asynchronous call and to rethrow any
             // exception the search threw.

@@ -26,14 +26,17 @@ namespace UnitTests
     /// </summary>
     public class HistoryRecordingFixture : IDisposable
     {
-        // Frame 1..3: T4 of the system row and HP of the ODU; 35 and 2.9 are only in frame 3.
+        // Frame 1..3: T4 of the system row, HP and ambient temperature OET of the ODU; 35 is only
+        // in frame 3.
         public static readonly string[] T4 = { "20", "21", "35" };
         public static readonly string[] HP = { "2.7", "2.8", "2.9" };
+        public static readonly string[] OET = { "30", "31", "32" };
         public static readonly DateTime Start = new DateTime(2026, 1, 5, 9, 30, 0);
 
         public readonly InletMFrm Inlet;
         public readonly MainFrmHis Form;
         public readonly string FrameNoAtOpen, TotalAtOpen, T4AtOpen;
+        private readonly E_Temperature temperatureType = PubParameterUnit.G_TemperatureType;
 
         public HistoryRecordingFixture()
         {
@@ -117,10 +120,10 @@ namespace UnitTests
             for (int f = 1; f <= 3; f++)
             {
                 var dic = new Dictionary<string, object> {
-                    { "SYSTEM", new List<SystemEntity> { Entity<SystemEntity>(f, 0, "T4", T4[f - 1]) } },
+                    { "SYSTEM", new List<SystemEntity> { Entity<SystemEntity>(f, 0, "T4", T4[f - 1], "ODUTs", "1") } },
                     { "MS", new List<MSEntity>() },
-                    { "ODU", new List<OutDoorEntity> { Entity<OutDoorEntity>(f, 96, "HP", HP[f - 1], "MHP", "10", "RER", "10", "CF1", "10") } },
-                    { "IDU", new List<InDoorEntity> { Entity<InDoorEntity>(f, 0, "IDUHP2", "28"), Entity<InDoorEntity>(f, 1, "IDUHP2", "28") } } };
+                    { "ODU", new List<OutDoorEntity> { Entity<OutDoorEntity>(f, 96, "HP", HP[f - 1], "OET", OET[f - 1], "MHP", "10", "RER", "10", "CF1", "10") } },
+                    { "IDU", new List<InDoorEntity> { Entity<InDoorEntity>(f, 0, "IDUHP2", "5"), Entity<InDoorEntity>(f, 1, "IDUHP2", "5") } } };
                 statements.AddRange(Call("subJoinDBInsertString", dic, f).ToString().Split('|'));
             }
             // as DBApp runs an Execute: the statements joined with '|', in order, in one transaction
@@ -142,9 +145,16 @@ namespace UnitTests
 
         public void Dispose()
         {
-            // Closing MainFrmHis ends the process (its FormClosed), so it is only hidden.
+            // Closing MainFrmHis ends the process (its FormClosed), so it is only hidden; the views
+            // it opened are closed, as they clear their play flags then.
+            foreach (Form child in Form.MdiChildren)
+            {
+                child.Close();
+            }
             Form.Hide();
             Inlet.Hide();
+            // the recording's unit (clsHistory takes it from the file) is not left to other tests
+            PubParameterUnit.G_TemperatureType = temperatureType;
         }
     }
 
@@ -240,6 +250,9 @@ namespace UnitTests
             Assert.Equal("01/05/2026 09:30:01", Find<Label>("lblTime").Text);
             Assert.Equal(HistoryRecordingFixture.T4[1], clsHistory.dt_SYS.Rows[0]["T4"].ToString());
             Assert.Equal(HistoryRecordingFixture.HP[1], clsHistory.dt_ODU.Rows[0]["HP"].ToString());
+            // the list view opened from ListDataBtn shows the ambient temperature of the ODU
+            DataGridView odu = (DataGridView)fx.Form.ActiveMdiChild.Controls.Find("outdoor_dgv", true).First();
+            Assert.Equal(HistoryRecordingFixture.OET[1], odu.Rows[10].Cells[1].Value);
         }
 
         [Fact]
