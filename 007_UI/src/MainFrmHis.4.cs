@@ -758,16 +758,27 @@ namespace UI
                 }
             }
         }
+        /// <summary>
+        /// Mono's ContainerControl takes an arrow key for moving the focus even with Alt held, so
+        /// Alt+Left/Right would never reach MainFrmHis_KeyDown; as on .NET, they are left to it.
+        /// </summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if ((keyData & Keys.Alt) == Keys.Alt && ((keyData & Keys.KeyCode) == Keys.Left || (keyData & Keys.KeyCode) == Keys.Right))
+                return false;
+            return base.ProcessDialogKey(keyData);
+        }
+
         private void MainFrmHis_KeyDown(object sender, KeyEventArgs e)
         {
-            // Key value 37 is Left and 39 is Right. With Alt they step to the previous or next
-            // frame through the frame buttons.
-            if (e.Alt && e.KeyValue == 37)
+            // Left and Right with Alt step to the previous or next frame through the frame
+            // buttons. KeyCode, not KeyValue: under Mono KeyValue carries the Alt bit too.
+            if (e.Alt && e.KeyCode == Keys.Left)
             {
                 e.Handled = true;
                 button1.PerformClick();
             }
-            if (e.Alt && e.KeyValue == 39)
+            if (e.Alt && e.KeyCode == Keys.Right)
             {
                 e.Handled = true;
                 button2.PerformClick();

@@ -924,6 +924,7 @@ namespace UI
             this.panel9.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.load_panel)).EndInit();
             this.ResumeLayout(false);
+            this.PerformLayout();
 
         }
 
