@@ -271,6 +271,20 @@ namespace UnitTests
         }
 
         [Fact]
+        public void CodeList_OpensInMainFrmHis_FromItsButtonAndCode50()
+        {
+            Click(Find<Control>("ListDataBtn"));
+            Click(Find<Control>("CodeListBtn"));
+            UI.MonitorFolder.M_CodeListFrm codeList = UI.MonitorFolder.M_CodeListFrm.GetWindow();
+            Assert.Same(fx.Form, codeList.MdiParent);
+            // a view's fault label sends code 50 to the main window, which LoadFrm made MainFrmHis
+            PublicAPI.MainFrmHandle = (int)fx.Form.Handle;
+            PublicAPI.DisplayCodeList("E3");
+            DataGridView dgv = (DataGridView)codeList.Controls.Find("codeList_dgv", true).First();
+            Assert.Equal("E03", dgv.SelectedRows[0].Cells["check_code"].Value);
+        }
+
+        [Fact]
         public void FileThatIsNoRecording_Message115_BackToTheInlet()
         {
             string path = Path.Combine(Path.GetTempPath(), "history-not-a-recording-" + Guid.NewGuid().ToString("N") + ".db");
