@@ -47,6 +47,7 @@ namespace BLL
         /// </summary>
         public static List<byte> buffertemp = new List<byte>();
         public static byte[] msbyteReceivData = new byte[200];
+        private static Thread m_threadReceiveByMono;
 
         #endregion
 
@@ -87,6 +88,7 @@ namespace BLL
                 if (PubParameterUnit.G_MSDiagnosis_Flag)
                 {
                     m_Port.DataReceived += new SerialDataReceivedEventHandler(m_Port_DataReceivedAll);
+                    subStartReceiveByMono();
                 }
                
             }
@@ -105,6 +107,26 @@ namespace BLL
 
             }
             return true;
+        }
+
+        /// <summary>
+        /// Mono的SerialPort从不触发DataReceived：MS标志置位期间由后台线程轮询端口，代为调用接收解析
+        /// </summary>
+        private static void subStartReceiveByMono()
+        {
+            if (Type.GetType("Mono.Runtime") == null || (m_threadReceiveByMono != null && m_threadReceiveByMono.IsAlive))
+                return;
+            m_threadReceiveByMono = new Thread(() =>
+            {
+                while (PubParameterUnit.G_MSDiagnosis_Flag)
+                {
+                    if (m_Port.IsOpen)
+                        m_Port_DataReceivedAll(m_Port, null);
+                    Thread.Sleep(10);
+                }
+            });
+            m_threadReceiveByMono.IsBackground = true;
+            m_threadReceiveByMono.Start();
         }
 
         /// <summary>

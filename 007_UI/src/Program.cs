@@ -49,6 +49,19 @@ namespace UI
             config.Cdbname = PubMethodUnit.ReadIniData("SystemConfig", "dbname", "0");
             config.CTimeInterval = int.Parse(PubMethodUnit.ReadIniData("Trigger", "time_interval", "5"));
             config.CWhileSetEntityDic = new Dictionary<int, List<WhileSetEntity>>();
+            // 触发条件：[Trigger] group1..group4 = "参数,比较符,值"，多项以分号相隔；1、2组为外机，3、4组为内机
+            for (int i = 1; i <= 4; i++)
+            {
+                string strGroup = PubMethodUnit.ReadIniData("Trigger", "group" + i, "");
+                if (strGroup == "") continue;
+                List<WhileSetEntity> lstWSE = new List<WhileSetEntity>();
+                foreach (string strItem in strGroup.Split(';'))
+                {
+                    string[] arrItem = strItem.Split(',');
+                    lstWSE.Add(new WhileSetEntity { Parameter = arrItem[0], WhileValue = arrItem[1], RangeValue = arrItem[2] });
+                }
+                config.CWhileSetEntityDic.Add(i, lstWSE);
+            }
             PubParameterUnit.G_SystemConfig = config;
         }
     }
