@@ -28,6 +28,7 @@ namespace UI
         private Label msStateTextLbl;
         private Button checkBtn;
         private Button exportBtn;
+        private Button returnBtn;
 
         public MainFrmbyMS()
         {
@@ -43,6 +44,7 @@ namespace UI
             this.msStateTextLbl = new Label();
             this.checkBtn = new Button();
             this.exportBtn = new Button();
+            this.returnBtn = new Button();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.msMonitor_dgv)).BeginInit();
             this.SuspendLayout();
@@ -64,7 +66,7 @@ namespace UI
             // 
             this.msStateLbl.Location = new Point(20, 335);
             this.msStateLbl.Name = "msStateLbl";
-            this.msStateLbl.Size = new Size(500, 28);
+            this.msStateLbl.Size = new Size(380, 28);
             // 
             // msHeaderLbl：表头文字(逗号分隔)，不显示
             // 
@@ -81,7 +83,7 @@ namespace UI
             // checkBtn
             // 
             this.checkBtn.Enabled = false;
-            this.checkBtn.Location = new Point(580, 330);
+            this.checkBtn.Location = new Point(420, 330);
             this.checkBtn.Name = "checkBtn";
             this.checkBtn.Size = new Size(140, 36);
             this.checkBtn.Text = "Check";
@@ -90,11 +92,19 @@ namespace UI
             // exportBtn
             // 
             this.exportBtn.Enabled = false;
-            this.exportBtn.Location = new Point(740, 330);
+            this.exportBtn.Location = new Point(580, 330);
             this.exportBtn.Name = "exportBtn";
             this.exportBtn.Size = new Size(140, 36);
             this.exportBtn.Text = "Export";
             this.exportBtn.Click += new EventHandler(this.exportBtn_Click);
+            // 
+            // returnBtn
+            // 
+            this.returnBtn.Location = new Point(740, 330);
+            this.returnBtn.Name = "returnBtn";
+            this.returnBtn.Size = new Size(140, 36);
+            this.returnBtn.Text = "Back";
+            this.returnBtn.Click += new EventHandler(this.returnBtn_Click);
             // 
             // panel1
             // 
@@ -104,6 +114,7 @@ namespace UI
             this.panel1.Controls.Add(this.msStateTextLbl);
             this.panel1.Controls.Add(this.checkBtn);
             this.panel1.Controls.Add(this.exportBtn);
+            this.panel1.Controls.Add(this.returnBtn);
             this.panel1.Dock = DockStyle.Fill;
             this.panel1.Name = "panel1";
             // 
@@ -159,6 +170,7 @@ namespace UI
                 {
                     msMonitor_dgv.Columns[i].HeaderText = arrHeader[i];
                 }
+                msMonitor_dgv.ClearSelection();
                 msStateLbl.Text = arrState[0];
                 checkBtn.Enabled = true;
             }
@@ -217,6 +229,11 @@ namespace UI
         private void exportBtn_Click(object sender, EventArgs e)
         {
             new S_MSExportFileFrm().ShowDialog(this);
+        }
+
+        private void returnBtn_Click(object sender, EventArgs e)
+        {
+            Close();
         }
 
         /// <summary>
