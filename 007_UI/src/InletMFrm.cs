@@ -98,12 +98,13 @@ namespace UI
 
         private void textButtonW2_Click(object sender, EventArgs e)
         {
-            // MS检测只监听总线：先清上次搜索的计数与结果，置标志后按配置设置并打开端口，
+            // MS检测只监听总线：先清上次搜索的计数、结果与未解析的接收数据，置标志后按配置设置并打开端口，
             // funSetPort在标志置位时挂上接收解析(PROTOCOL.md 2.4)
             clsMsMonitor.searchCount = 0;
             clsMsMonitor.ThreadMSCheckFlag = false;
             clsMsMonitor.lstAllInfo.Clear();
             clsPort.firstFlag = 0;
+            clsPort.buffertemp.Clear();
             PubParameterUnit.G_MSDiagnosis_Flag = true;
             if (!clsMonitor.funTestPort())
             {

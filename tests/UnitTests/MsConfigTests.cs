@@ -1,0 +1,253 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Ports;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using BLL;
+using CommonUnit;
+using CommonUnit.ControlUnit.Language;
+using Model.Entity;
+using UI;
+using UI.MonitorFolder;
+using Xunit;
+
+namespace UnitTests
+{
+    /// <summary>
+    /// The MS check (inlet → LoadFrm → MainFrmbyMS on the stand-in's MS stream) and the advanced
+    /// settings (frmConfigFrm → config.ini, LanguageDefine.xml).
+    /// </summary>
+    public class MsConfigTests
+    {
+        /// <summary>
+        /// The inlet's MS entry on the stand-in's MS stream (boxes 1: IDUs 1,2 and 2: IDU 5): the
+        /// MS window opens with one row per box and its IDU addresses; closing it clears the MS
+        /// flag and shows the inlet again.
+        /// </summary>
+        [Fact]
+        public void MsEntry_SearchListsTheBoxesWithTheirIduAddresses()
+        {
+            using (new MsDevice("[[1, 2], [5]]", "null"))
+            {
+                InletMFrm inlet = StartMsEntry();
+                MainFrmbyMS msFrm = WaitForMsFrm();
+
+                DataGridView dgv = (DataGridView)msFrm.Controls.Find("msMonitor_dgv", true)[0];
+                string[] rows = dgv.Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells["MSNumber"].Value + ":" + r.Cells["MSIDUAddress"].Value).OrderBy(s => s).ToArray();
+                Assert.Equal(new[] { "1:1,2", "2:5" }, rows);
+
+                msFrm.Close();
+                Pump(() => inlet.Visible, 5000);
+                Assert.False(PubParameterUnit.G_MSDiagnosis_Flag);
+                Assert.True(inlet.Visible);
+                inlet.Close();
+            }
+        }
+
+        /// <summary>
+        /// The check of one MS box (IDUs 1 and 2; their T2B rises 10 while the box is checked):
+        /// Check waits for the stand-in's check flag, then the row ends with the IDUs found and OK.
+        /// </summary>
+        [Fact]
+        public void MsCheck_OneBoxEndsWithOkForItsIdus()
+        {
+            using (new MsDevice("[[1, 2]]", "12"))
+            {
+                InletMFrm inlet = StartMsEntry();
+                MainFrmbyMS msFrm = WaitForMsFrm();
+                Button exportBtn = (Button)msFrm.Controls.Find("exportBtn", true)[0];
+
+                ((Button)msFrm.Controls.Find("checkBtn", true)[0]).PerformClick();
+                Pump(() => exportBtn.Enabled, 150000);
+
+                DataRow row = clsMsMonitorData.tableMSMonitorData.Rows.Cast<DataRow>().Single();
+                Assert.Equal("1,2", row["ToMSIDUAddress"]);
+                Assert.Equal("OK", row["ToResult"]);
+                msFrm.Close();
+                inlet.Close();
+            }
+        }
+
+        /// <summary>
+        /// Saving a changed baud rate and a trigger writes them to config.ini, and the next read of
+        /// the settings (Program.LoadSystemConfig) gives them; the guard is cleared on close.
+        /// </summary>
+        [Fact]
+        public void ConfigSave_BaudRateAndTriggerAreReadBack()
+        {
+            string oldIni = PubParameterUnit.G_INI_Path;
+            PubParameterUnit.G_INI_Path = TempIni();
+            try
+            {
+                LanguageUnit.SetInitLanguageByWPF("OutType", true);
+                LoadSystemConfig();
+                frmConfigFrm frm = new frmConfigFrm();
+                frm.flag = 2;
+                frm.Show();
+                PubParameterUnit.isOpenConfigFrm = true;
+                ((ComboBox)frm.Controls.Find("baudRateCB", true)[0]).SelectedItem = "19200";
+                ((ComboBox)frm.Controls.Find("triggerParCB00", true)[0]).SelectedItem = "T4";
+                ((ComboBox)frm.Controls.Find("triggerLogicCB00", true)[0]).SelectedItem = ">";
+                frm.Controls.Find("triggerValueTxt00", true)[0].Text = "30";
+                ((Button)frm.Controls.Find("saveBtn", true)[0]).PerformClick();
+
+                Assert.Equal("19200", PubMethodUnit.ReadIniData("SystemConfig", "baud_rate", ""));
+                Assert.False(PubParameterUnit.isOpenConfigFrm);
+                PubParameterUnit.G_SystemConfig = null;
+                LoadSystemConfig();
+                Assert.Equal("19200", PubParameterUnit.G_SystemConfig.CBaudRate);
+                WhileSetEntity trigger = PubParameterUnit.G_SystemConfig.CWhileSetEntityDic[1].Single();
+                Assert.Equal("T4 > 30", trigger.Parameter + " " + trigger.WhileValue + " " + trigger.RangeValue);
+                Assert.False(PubParameterUnit.G_SystemConfig.CWhileSetEntityDic.ContainsKey(2));
+            }
+            finally
+            {
+                File.Delete(PubParameterUnit.G_INI_Path);
+                PubParameterUnit.G_INI_Path = oldIni;
+            }
+        }
+
+        /// <summary>
+        /// Choosing the other language (中文) and saving writes LanguageDefine.xml and config.ini's
+        /// language; a form set up afterwards shows the Chinese texts.
+        /// </summary>
+        [Fact]
+        public void ConfigSave_OtherLanguage_LaterFormsShowIt()
+        {
+            string defineFile = "Language/LanguageDefine.xml";
+            string define = File.ReadAllText(defineFile);
+            string oldIni = PubParameterUnit.G_INI_Path;
+            PubParameterUnit.G_INI_Path = TempIni();
+            try
+            {
+                LanguageUnit.SetInitLanguageByWPF("OutType", true);
+                LoadSystemConfig();
+                S_MSExportFileFrm before = new S_MSExportFileFrm();
+                before.Show();
+                Assert.Equal("Export", before.Controls.Find("Exportbtn", true)[0].Text);
+                before.Close();
+
+                frmConfigFrm frm = new frmConfigFrm();
+                frm.flag = 2;
+                frm.Show();
+                ((ComboBox)frm.Controls.Find("languageCB", true)[0]).SelectedItem = "中文";
+                ((Button)frm.Controls.Find("saveBtn", true)[0]).PerformClick();
+
+                Assert.Contains("<DefaultLanguage>ZH</DefaultLanguage>", File.ReadAllText(defineFile));
+                Assert.Equal("ZH", PubMethodUnit.ReadIniData("SystemConfig", "language", ""));
+                S_MSExportFileFrm after = new S_MSExportFileFrm();
+                after.Show();
+                Assert.Equal("导出", after.Controls.Find("Exportbtn", true)[0].Text);
+                after.Close();
+            }
+            finally
+            {
+                File.WriteAllText(defineFile, define);
+                LanguageUnit.SetInitLanguageByWPF("OutType", true);
+                File.Delete(PubParameterUnit.G_INI_Path);
+                PubParameterUnit.G_INI_Path = oldIni;
+            }
+        }
+
+        private static void LoadSystemConfig()
+        {
+            typeof(InletMFrm).Assembly.GetType("UI.Program").GetMethod("LoadSystemConfig").Invoke(null, null);
+        }
+
+        private static string TempIni()
+        {
+            string ini = Path.Combine(Path.GetTempPath(), "vrf-config-" + Guid.NewGuid().ToString("N") + ".ini");
+            File.Copy("config.ini", ini);
+            return ini;
+        }
+
+        /// <summary>
+        /// The settings the inlet's MS entry reads (the stand-in's serial device), then its click.
+        /// </summary>
+        private static InletMFrm StartMsEntry()
+        {
+            LanguageUnit.SetInitLanguageByWPF("OutType", true);
+            SystemConfig config = new SystemConfig();
+            config.CPort = MsDevice.Port;
+            config.CBaudRate = "9600";
+            config.CDataBit = "_8";
+            config.CStopBit = StopBits.One;
+            config.CParity = Parity.None;
+            config.CUnit = "0";
+            config.CWhileSetEntityDic = new Dictionary<int, List<WhileSetEntity>>();
+            PubParameterUnit.G_SystemConfig = config;
+            PublicAPI.MainMSFrmHandle = 0;
+
+            InletMFrm inlet = new InletMFrm();
+            inlet.Show();
+            typeof(InletMFrm).GetMethod("textButtonW2_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(inlet, new object[] { null, EventArgs.Empty });
+            return inlet;
+        }
+
+        private static MainFrmbyMS WaitForMsFrm()
+        {
+            Pump(() => PublicAPI.MainMSFrmHandle != 0, 60000);
+            MainFrmbyMS msFrm = Application.OpenForms.OfType<MainFrmbyMS>().Single();
+            Pump(() => ((DataGridView)msFrm.Controls.Find("msMonitor_dgv", true)[0]).Rows.Count > 0, 5000);
+            return msFrm;
+        }
+
+        /// <summary>
+        /// Runs this thread's messages (the search and check threads reach the windows through
+        /// SendMessage, i.e. Control.Invoke) until done or the time is up.
+        /// </summary>
+        private static void Pump(Func<bool> done, int milliseconds)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>
+        /// The device stand-in in MS mode (stubs/device) on this job's own serial device.
+        /// </summary>
+        private class MsDevice : IDisposable
+        {
+            public const string Port = "/dev/ttyUSB16";
+            private readonly string settings;
+
+            public MsDevice(string boxes, string checkAfter)
+            {
+                settings = Path.Combine(Path.GetTempPath(), "vrf-ms-" + Guid.NewGuid().ToString("N") + ".json");
+                File.WriteAllText(settings, "{\"systems\": {\"0\": {\"model\": 1, \"odus\": [0], \"idus\": [1, 2, 5], \"ms\": " + boxes + "}}, "
+                    + "\"ms_check_after\": " + checkAfter + ", \"ms_t2b\": 24, \"ms_rise\": 10}");
+                Run("start.sh", settings + " --ms");
+            }
+
+            public void Dispose()
+            {
+                Run("stop.sh", "");
+                File.Delete(settings);
+            }
+
+            private static void Run(string script, string args)
+            {
+                ProcessStartInfo info = new ProcessStartInfo("bash", "../stubs/device/" + script + " " + args);
+                info.UseShellExecute = false;
+                info.RedirectStandardOutput = true;
+                info.EnvironmentVariables["ACBUS_DEVICE"] = Port;
+                info.EnvironmentVariables["ACBUS_LINE"] = "/tmp/acbus-msconfig-test.sim";
+                info.EnvironmentVariables["ACBUS_RUN"] = "/tmp/acbus-msconfig-test";
+                using (Process process = Process.Start(info))
+                {
+                    process.StandardOutput.ReadToEnd();
+                    process.WaitForExit();
+                }
+            }
+        }
+    }
+}
