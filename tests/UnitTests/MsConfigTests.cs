@@ -219,6 +219,8 @@ namespace UnitTests
         {
             public const string Port = "/dev/ttyUSB16";
             private readonly string settings;
+            // the stream's C0 frames set the program's temperature unit: put it back for other tests
+            private readonly Model.Enum.E_Temperature temperatureType = PubParameterUnit.G_TemperatureType;
 
             public MsDevice(string boxes, string checkAfter)
             {
@@ -232,6 +234,7 @@ namespace UnitTests
             {
                 Run("stop.sh", "");
                 File.Delete(settings);
+                PubParameterUnit.G_TemperatureType = temperatureType;
             }
 
             private static void Run(string script, string args)

@@ -49,7 +49,7 @@ namespace CommonUnit.ControlUnit.Language
                 XmlDocument doc = new XmlDocument();//定义一个dom解析器doc
                 doc.Load(defaultReader);
                 XmlNode root = doc.DocumentElement;//得到文档的根节点
-                XmlNode modeLang = root.SelectSingleNode("Language/DefaultLanguage");
+                XmlNode modeLang = root.SelectSingleNode("DefaultLanguage");
                 // "ZH" is used when the file has no DefaultLanguage node; a missing or malformed
                 // file still throws.
                 string ret = "ZH";
