@@ -2751,6 +2751,9 @@ namespace BLL
         /// <returns></returns>
         private static string funUseScript(string strExpression)
         {
+            // Mono没有COM：创建脚本控件会终止整个进程，故在此抛出，由subTriggerCheck记录并视为未触发
+            if (Type.GetType("Mono.Runtime") != null)
+                throw new NotSupportedException("MSScriptControl (COM) needs Windows");
             //词法分析器。常被用来动态地把一个字符串当成JScript脚本执行   
             MSScriptControl.ScriptControl ScriptEngine = (MSScriptControl.ScriptControl)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("0E59F1D5-1FBE-11D0-8FF2-00A0D10038BC")));
             //使用 Javascript 来执行.

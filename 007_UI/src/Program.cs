@@ -51,7 +51,10 @@ namespace UI
             config.Cdbname = PubMethodUnit.ReadIniData("SystemConfig", "dbname", "0");
             config.CTimeInterval = int.Parse(PubMethodUnit.ReadIniData("Trigger", "time_interval", "5"));
             config.CWhileSetEntityDic = new Dictionary<int, List<WhileSetEntity>>();
-            // 触发条件：[Trigger] group1..group4 = "参数,比较符,值"，多项以分号相隔；1、2组为外机，3、4组为内机
+            // 触发条件：[Trigger] group1..group4 = "参数,比较符,值"，多项以分号相隔；1、2组为外机，3、4组为内机。
+            // 触发检查按参数名查PubTrigger的表，表由取参数列表时建立
+            PubTrigger.p_subGetTriggerODUParameter();
+            PubTrigger.p_subGetTriggerIDUParameter();
             for (int i = 1; i <= 4; i++)
             {
                 string strGroup = PubMethodUnit.ReadIniData("Trigger", "group" + i, "");
