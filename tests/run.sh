@@ -16,6 +16,9 @@ if [ -z "${DISPLAY:-}" ]; then
     sleep 1
 fi
 export MONO_IOMAP=all
+# The serial port on the bus stand-in's pty needs its modem-line ioctls answered.
+gcc -shared -fPIC -O2 -o stubs/device/ptyioctl.so stubs/device/ptyioctl.c -ldl || exit 1
+export LD_PRELOAD=$root/stubs/device/ptyioctl.so
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 # tests on the device stand-in open its pty: Mono's SerialPort.Open needs stubs/device's ioctl shim
 so=$root/stubs/device/ptyioctl.so
