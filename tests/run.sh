@@ -20,11 +20,8 @@ export MONO_IOMAP=all
 gcc -shared -fPIC -O2 -o stubs/device/ptyioctl.so stubs/device/ptyioctl.c -ldl || exit 1
 export LD_PRELOAD=$root/stubs/device/ptyioctl.so
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
-# tests on the device stand-in open its pty: Mono's SerialPort.Open needs stubs/device's ioctl shim
-so=$root/stubs/device/ptyioctl.so
-[ -e "$so" ] || gcc -shared -fPIC -O2 -o "$so" "$root/stubs/device/ptyioctl.c" -ldl
 cd out
-LD_PRELOAD="$so" mono "$runner" UnitTests.dll -noshadow -parallel none > ../tests/out.log 2>&1
+mono "$runner" UnitTests.dll -noshadow -parallel none > ../tests/out.log 2>&1
 rc=$?
 cat ../tests/out.log
 [ -n "${xvfb:-}" ] && kill $xvfb

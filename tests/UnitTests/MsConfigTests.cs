@@ -1,11 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
-using System.Diagnostics;
 using System.IO;
-using System.IO.Ports;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using BLL;
 using CommonUnit;
@@ -31,7 +27,9 @@ namespace UnitTests
         [Fact]
         public void MsEntry_SearchListsTheBoxesWithTheirIduAddresses()
         {
-            using (new MsDevice("[[1, 2], [5]]", "null"))
+            Model.Enum.E_Temperature temperatureType = PubParameterUnit.G_TemperatureType;
+            DeviceStandIn.Start("stubs/device/device.json", "--ms");
+            try
             {
                 InletMFrm inlet = StartMsEntry();
                 MainFrmbyMS msFrm = WaitForMsFrm();
@@ -42,10 +40,16 @@ namespace UnitTests
                 Assert.Equal(new[] { "1:1,2", "2:5" }, rows);
 
                 msFrm.Close();
-                Pump(() => inlet.Visible, 5000);
+                DeviceStandIn.WaitFor(() => inlet.Visible, 5);
                 Assert.False(PubParameterUnit.G_MSDiagnosis_Flag);
                 Assert.True(inlet.Visible);
                 inlet.Close();
+            }
+            finally
+            {
+                DeviceStandIn.Stop();
+                // the stream's C0 frames set the program's temperature unit: put it back for other tests
+                PubParameterUnit.G_TemperatureType = temperatureType;
             }
         }
 
@@ -56,20 +60,27 @@ namespace UnitTests
         [Fact]
         public void MsCheck_OneBoxEndsWithOkForItsIdus()
         {
-            using (new MsDevice("[[1, 2]]", "12"))
+            Model.Enum.E_Temperature temperatureType = PubParameterUnit.G_TemperatureType;
+            DeviceStandIn.Start("tests/UnitTests/MsOneBox.json", "--ms");
+            try
             {
                 InletMFrm inlet = StartMsEntry();
                 MainFrmbyMS msFrm = WaitForMsFrm();
                 Button exportBtn = (Button)msFrm.Controls.Find("exportBtn", true)[0];
 
                 ((Button)msFrm.Controls.Find("checkBtn", true)[0]).PerformClick();
-                Pump(() => exportBtn.Enabled, 150000);
+                Assert.True(DeviceStandIn.WaitFor(() => exportBtn.Enabled, 150));
 
                 DataRow row = clsMsMonitorData.tableMSMonitorData.Rows.Cast<DataRow>().Single();
                 Assert.Equal("1,2", row["ToMSIDUAddress"]);
                 Assert.Equal("OK", row["ToResult"]);
                 msFrm.Close();
                 inlet.Close();
+            }
+            finally
+            {
+                DeviceStandIn.Stop();
+                PubParameterUnit.G_TemperatureType = temperatureType;
             }
         }
 
@@ -85,7 +96,7 @@ namespace UnitTests
             try
             {
                 LanguageUnit.SetInitLanguageByWPF("OutType", true);
-                LoadSystemConfig();
+                Program.LoadSystemConfig();
                 frmConfigFrm frm = new frmConfigFrm();
                 frm.flag = 2;
                 frm.Show();
@@ -99,7 +110,7 @@ namespace UnitTests
                 Assert.Equal("19200", PubMethodUnit.ReadIniData("SystemConfig", "baud_rate", ""));
                 Assert.False(PubParameterUnit.isOpenConfigFrm);
                 PubParameterUnit.G_SystemConfig = null;
-                LoadSystemConfig();
+                Program.LoadSystemConfig();
                 Assert.Equal("19200", PubParameterUnit.G_SystemConfig.CBaudRate);
                 WhileSetEntity trigger = PubParameterUnit.G_SystemConfig.CWhileSetEntityDic[1].Single();
                 Assert.Equal("T4 > 30", trigger.Parameter + " " + trigger.WhileValue + " " + trigger.RangeValue);
@@ -126,7 +137,7 @@ namespace UnitTests
             try
             {
                 LanguageUnit.SetInitLanguageByWPF("OutType", true);
-                LoadSystemConfig();
+                Program.LoadSystemConfig();
                 S_MSExportFileFrm before = new S_MSExportFileFrm();
                 before.Show();
                 Assert.Equal("Export", before.Controls.Find("Exportbtn", true)[0].Text);
@@ -154,11 +165,6 @@ namespace UnitTests
             }
         }
 
-        private static void LoadSystemConfig()
-        {
-            typeof(InletMFrm).Assembly.GetType("UI.Program").GetMethod("LoadSystemConfig").Invoke(null, null);
-        }
-
         private static string TempIni()
         {
             string ini = Path.Combine(Path.GetTempPath(), "vrf-config-" + Guid.NewGuid().ToString("N") + ".ini");
@@ -167,22 +173,11 @@ namespace UnitTests
         }
 
         /// <summary>
-        /// The settings the inlet's MS entry reads (the stand-in's serial device), then its click.
+        /// The inlet's MS entry, clicked (the settings come from DeviceStandIn.Start).
         /// </summary>
         private static InletMFrm StartMsEntry()
         {
-            LanguageUnit.SetInitLanguageByWPF("OutType", true);
-            SystemConfig config = new SystemConfig();
-            config.CPort = MsDevice.Port;
-            config.CBaudRate = "9600";
-            config.CDataBit = "_8";
-            config.CStopBit = StopBits.One;
-            config.CParity = Parity.None;
-            config.CUnit = "0";
-            config.CWhileSetEntityDic = new Dictionary<int, List<WhileSetEntity>>();
-            PubParameterUnit.G_SystemConfig = config;
             PublicAPI.MainMSFrmHandle = 0;
-
             InletMFrm inlet = new InletMFrm();
             inlet.Show();
             typeof(InletMFrm).GetMethod("textButtonW2_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
@@ -192,65 +187,10 @@ namespace UnitTests
 
         private static MainFrmbyMS WaitForMsFrm()
         {
-            Pump(() => PublicAPI.MainMSFrmHandle != 0, 60000);
+            Assert.True(DeviceStandIn.WaitFor(() => PublicAPI.MainMSFrmHandle != 0, 60));
             MainFrmbyMS msFrm = Application.OpenForms.OfType<MainFrmbyMS>().Single();
-            Pump(() => ((DataGridView)msFrm.Controls.Find("msMonitor_dgv", true)[0]).Rows.Count > 0, 5000);
+            DeviceStandIn.WaitFor(() => ((DataGridView)msFrm.Controls.Find("msMonitor_dgv", true)[0]).Rows.Count > 0, 5);
             return msFrm;
-        }
-
-        /// <summary>
-        /// Runs this thread's messages (the search and check threads reach the windows through
-        /// SendMessage, i.e. Control.Invoke) until done or the time is up.
-        /// </summary>
-        private static void Pump(Func<bool> done, int milliseconds)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!done() && watch.ElapsedMilliseconds < milliseconds)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
-        /// <summary>
-        /// The device stand-in in MS mode (stubs/device) on this job's own serial device.
-        /// </summary>
-        private class MsDevice : IDisposable
-        {
-            public const string Port = "/dev/ttyUSB16";
-            private readonly string settings;
-            // the stream's C0 frames set the program's temperature unit: put it back for other tests
-            private readonly Model.Enum.E_Temperature temperatureType = PubParameterUnit.G_TemperatureType;
-
-            public MsDevice(string boxes, string checkAfter)
-            {
-                settings = Path.Combine(Path.GetTempPath(), "vrf-ms-" + Guid.NewGuid().ToString("N") + ".json");
-                File.WriteAllText(settings, "{\"systems\": {\"0\": {\"model\": 1, \"odus\": [0], \"idus\": [1, 2, 5], \"ms\": " + boxes + "}}, "
-                    + "\"ms_check_after\": " + checkAfter + ", \"ms_t2b\": 24, \"ms_rise\": 10}");
-                Run("start.sh", settings + " --ms");
-            }
-
-            public void Dispose()
-            {
-                Run("stop.sh", "");
-                File.Delete(settings);
-                PubParameterUnit.G_TemperatureType = temperatureType;
-            }
-
-            private static void Run(string script, string args)
-            {
-                ProcessStartInfo info = new ProcessStartInfo("bash", "../stubs/device/" + script + " " + args);
-                info.UseShellExecute = false;
-                info.RedirectStandardOutput = true;
-                info.EnvironmentVariables["ACBUS_DEVICE"] = Port;
-                info.EnvironmentVariables["ACBUS_LINE"] = "/tmp/acbus-msconfig-test.sim";
-                info.EnvironmentVariables["ACBUS_RUN"] = "/tmp/acbus-msconfig-test";
-                using (Process process = Process.Start(info))
-                {
-                    process.StandardOutput.ReadToEnd();
-                    process.WaitForExit();
-                }
-            }
         }
     }
 }
