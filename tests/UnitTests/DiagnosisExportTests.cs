@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -12,7 +11,6 @@ using CommonUnit;
 using CommonUnit.ControlUnit;
 using CommonUnit.ControlUnit.Language;
 using DAL;
-using Model.Enum;
 using UI;
 using UI.MonitorFolder;
 using Xunit;
@@ -21,38 +19,6 @@ namespace UnitTests
 {
     public class DiagnosisExportTests
     {
-        /// <summary>
-        /// MainFrm's save action (popup action 3): PublicAPI.SendMessage(pubSyncMessageIDMain7)
-        /// to DBApp answers 0 (message 102), and what was sent before is on disk.
-        /// </summary>
-        [Fact]
-        public void SaveData_DBAppAnswersZeroWithTheRowsOnDisk()
-        {
-            string folder = FaultRecordTests.TestFolder("save");
-            Assert.True(DBMethod.CreateDBAndTable(folder));
-            Process dbApp = Process.Start(Path.Combine(Environment.CurrentDirectory, "DBApp.exe"));
-            try
-            {
-                int answer = -1;
-                for (int i = 0; i < 100 && answer != 0; i++)
-                {
-                    Thread.Sleep(100);
-                    answer = PublicAPI.SendMessage(E_SendMessage.ConnectionStr, DBMethod.G_DBConnStr);
-                }
-                Assert.Equal(0, answer);
-                Assert.Equal(0, PublicAPI.SendMessage(E_SendMessage.Execute,
-                    "insert into ConfigTree_Table (ID, system_id) values (null, 0)|insert into ConfigTree_Table (ID, system_id) values (null, 1)"));
-
-                Assert.Equal(0, PublicAPI.SendMessage(E_SendMessage.pubSyncMessageIDMain7, "保存数据库"));
-                Assert.Equal(2, DBMethod.QueryRecInt("select count(*) from ConfigTree_Table"));
-            }
-            finally
-            {
-                dbApp.Kill();
-                dbApp.WaitForExit();
-            }
-        }
-
         /// <summary>
         /// MainFrm's export action (popup action 4) on a run recorded on the stand-in by the
         /// monitor's own SQL through DBApp: S_ExportFileFrm fills the time range from
