@@ -11,7 +11,7 @@ using UI;
 namespace UnitTests
 {
     /// <summary>
-    /// The program from its start on the device stand-in (stubs/device, on /dev/ttyUSB14): the
+    /// The program from its start on the device stand-in (stubs/device, on /tmp/ttyUSB14-...): the
     /// state Program.Main leaves (Program.Init, with the stand-in's port), then the inlet's
     /// Monitor entry (LoadFrm: search, addressing, DBApp), until MainFrm is open and clsMonitor's
     /// loop polls and records. Everything runs on the calling thread, whose
@@ -22,7 +22,13 @@ namespace UnitTests
     /// </summary>
     internal sealed class MonitorSession : IDisposable
     {
-        public const string Device = "/dev/ttyUSB14";
+        /// <summary>
+        /// Every checkout runs these tests (all branches meet in main), so the stand-in's names
+        /// carry this checkout's folder: k = 14, plus a short hash of the program folder.
+        /// </summary>
+        private static readonly string Tag = "14-" + BitConverter.ToString(System.Security.Cryptography.MD5.Create()
+            .ComputeHash(System.Text.Encoding.UTF8.GetBytes(Environment.CurrentDirectory)), 0, 4).Replace("-", "").ToLower();
+        public static readonly string Device = "/tmp/ttyUSB" + Tag;
         private readonly string settings;
 
         public MainFrm Main { get; private set; }
@@ -97,8 +103,8 @@ namespace UnitTests
             info.UseShellExecute = false;
             info.RedirectStandardOutput = true;
             info.EnvironmentVariables["ACBUS_DEVICE"] = Device;
-            info.EnvironmentVariables["ACBUS_LINE"] = "/tmp/acbus-fault-test.sim";
-            info.EnvironmentVariables["ACBUS_RUN"] = "/tmp/acbus-fault-test";
+            info.EnvironmentVariables["ACBUS_LINE"] = "/tmp/acbus-" + Tag + ".sim";
+            info.EnvironmentVariables["ACBUS_RUN"] = "/tmp/acbus-" + Tag;
             using (Process process = Process.Start(info))
             {
                 process.StandardOutput.ReadToEnd();
