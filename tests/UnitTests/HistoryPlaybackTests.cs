@@ -145,13 +145,13 @@ namespace UnitTests
 
         public void Dispose()
         {
-            // Closing MainFrmHis ends the process (its FormClosed), so it is only hidden; the views
-            // it opened are closed, as they clear their play flags then.
+            // Closing MainFrmHis ends the process (its FormClosed), so it is disposed, which stops
+            // its timers; the views it opened are closed first, as they clear their play flags then.
             foreach (Form child in Form.MdiChildren)
             {
                 child.Close();
             }
-            Form.Hide();
+            Form.Dispose();
             Inlet.Hide();
             // the recording's unit (clsHistory takes it from the file) is not left to other tests
             PubParameterUnit.G_TemperatureType = temperatureType;
