@@ -13,7 +13,8 @@ namespace UnitTests
     /// </summary>
     public static class DeviceStandIn
     {
-        public const string Device = "/dev/ttyUSB20";
+        // ACBUS_TEST_DEVICE keeps two test runs on one machine apart.
+        public static readonly string Device = Environment.GetEnvironmentVariable("ACBUS_TEST_DEVICE") ?? "/dev/ttyUSB20";
 
         public static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ".."));
 
@@ -34,7 +35,7 @@ namespace UnitTests
             ProcessStartInfo psi = new ProcessStartInfo("bash", "\"" + Path.Combine(Root, "stubs/device/" + script) + "\" " + args);
             psi.UseShellExecute = false;
             psi.EnvironmentVariables["ACBUS_DEVICE"] = Device;
-            psi.EnvironmentVariables["ACBUS_RUN"] = "/tmp/acbus-tests";
+            psi.EnvironmentVariables["ACBUS_RUN"] = "/tmp/acbus-" + Path.GetFileName(Device);
             using (Process p = Process.Start(psi))
             {
                 p.WaitForExit();

@@ -117,9 +117,11 @@ namespace UnitTests
             finally
             {
                 clsMonitor.subLastClear();
+                // MainFrm's clock thread runs for the life of the process (it ends with the program):
+                // the window is hidden, not disposed.
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
                 {
-                    form.Dispose();
+                    if (form is MainFrm) form.Hide(); else form.Dispose();
                 }
                 DeviceStandIn.Stop();
             }
