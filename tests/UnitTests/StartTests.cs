@@ -106,7 +106,7 @@ namespace UnitTests
                 Field<Button>(loadFrm, "OKBtn").PerformClick();
 
                 // SearchFinish closes LoadFrm and opens MainFrm.
-                Assert.True(DeviceStandIn.WaitFor(() => Application.OpenForms.OfType<MainFrm>().Any(), 120));
+                Assert.True(DeviceStandIn.WaitFor(() => Application.OpenForms.OfType<MainFrm>().Any(f => f.Visible), 120));
                 Assert.Equal(new[] { 104, 105 }, PubParameterUnit.G_dicSystemAddress["ODU"].Select(c => c.address).ToArray());
                 Assert.Equal(new[] { 3, 4 }, PubParameterUnit.G_dicSystemAddress["IDU"].Select(c => c.address).ToArray());
                 PublicAPI.DBURL = DBMethod.G_DBConnStr;
