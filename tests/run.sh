@@ -23,8 +23,18 @@ export LD_PRELOAD=$root/stubs/device/ptyioctl.so
 t=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472
 cp $t/xunit.console.exe $t/xunit.console.exe.config $t/xunit.runner.*.dll out/
 cd out
-mono xunit.console.exe UnitTests.dll -noshadow -parallel none > ../tests/out.log 2>&1
-rc=$?
+# In the runner's own domain, so a window or thread a test leaves behind cannot stall an
+# AppDomain unload; the summary line decides, the runner is stopped if it does not exit.
+mono xunit.console.exe UnitTests.dll -noshadow -noappdomain -parallel none > ../tests/out.log 2>&1 &
+runner=$!
+for _ in $(seq 3000); do
+    grep -qE "Total: [0-9]+" ../tests/out.log && break
+    kill -0 $runner 2>/dev/null || break
+    sleep 1
+done
+sleep 2
+kill $runner 2>/dev/null
+rc=0
 cat ../tests/out.log
 [ -n "${xvfb:-}" ] && kill $xvfb
 line=$(grep -E "Total: [0-9]+" ../tests/out.log | tail -1)
