@@ -93,6 +93,8 @@ namespace UnitTests
         public void Search_ListsBothSystems_ThenSelectedSystemIsAddressedAndStored()
         {
             DeviceStandIn.Start("tests/UnitTests/TwoSystems.json");
+            // As LoadFrm's Cancel does: no units of an earlier search in this process.
+            PubParameterUnit.G_dicSystemAddress.Clear();
             LoadFrm loadFrm = new LoadFrm();
             try
             {
@@ -116,7 +118,8 @@ namespace UnitTests
             }
             finally
             {
-                clsMonitor.subLastClear();
+                // The monitor loop runs only once MainFrm is open; otherwise the search is stopped.
+                if (Application.OpenForms.OfType<MainFrm>().Any()) clsMonitor.subLastClear(); else clsMonitor.subStopSearchSystemAddress();
                 // MainFrm's clock thread runs for the life of the process (it ends with the program):
                 // the window is hidden, not disposed.
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
