@@ -95,6 +95,8 @@ namespace UnitTests
             DeviceStandIn.Start("tests/UnitTests/TwoSystems.json");
             // As LoadFrm's Cancel does: no units of an earlier search in this process.
             PubParameterUnit.G_dicSystemAddress.Clear();
+            MainFrm[] before = Application.OpenForms.OfType<MainFrm>().ToArray();
+            Func<bool> opened = () => Application.OpenForms.OfType<MainFrm>().Any(f => f.Visible && !before.Contains(f));
             LoadFrm loadFrm = new LoadFrm();
             try
             {
@@ -108,7 +110,7 @@ namespace UnitTests
                 Field<Button>(loadFrm, "OKBtn").PerformClick();
 
                 // SearchFinish closes LoadFrm and opens MainFrm.
-                Assert.True(DeviceStandIn.WaitFor(() => Application.OpenForms.OfType<MainFrm>().Any(), 120));
+                Assert.True(DeviceStandIn.WaitFor(opened, 120));
                 Assert.Equal(new[] { 104, 105 }, PubParameterUnit.G_dicSystemAddress["ODU"].Select(c => c.address).ToArray());
                 Assert.Equal(new[] { 3, 4 }, PubParameterUnit.G_dicSystemAddress["IDU"].Select(c => c.address).ToArray());
                 PublicAPI.DBURL = DBMethod.G_DBConnStr;
@@ -119,12 +121,12 @@ namespace UnitTests
             finally
             {
                 // The monitor loop runs only once MainFrm is open; otherwise the search is stopped.
-                if (Application.OpenForms.OfType<MainFrm>().Any()) clsMonitor.subLastClear(); else clsMonitor.subStopSearchSystemAddress();
+                if (opened()) clsMonitor.subLastClear(); else clsMonitor.subStopSearchSystemAddress();
                 // MainFrm's clock thread runs for the life of the process (it ends with the program):
                 // the window is hidden, not disposed.
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
                 {
-                    if (form is MainFrm) form.Hide(); else form.Dispose();
+                    if (form is MainFrm) form.Hide(); else if (form is LoadFrm) form.Dispose();
                 }
                 DeviceStandIn.Stop();
             }
