@@ -453,6 +453,9 @@ namespace BLL
                 string strC = null;
                 try
                 {
+                    // Mono没有OLE DB：连接的构造抛出后，未构造完的对象在终结时再抛出并结束进程，故在此抛出，导出失败
+                    if (Type.GetType("Mono.Runtime") != null)
+                        throw new NotSupportedException("Jet OLE DB needs Windows");
                     // Jet 4.0 with "Excel 8.0" writes the .xls format, and the workbook is created
                     // at the path by CREATE TABLE. The Jet provider is available only to 32-bit
                     // processes.
