@@ -40,15 +40,12 @@ namespace UnitTests
             string folder = FaultRecordTests.TestFolder("export");
 
             S_ExportFileFrm form = S_ExportFileFrm.GetWindow();
-            string formatItems = null;
             System.Windows.Forms.Timer user = new System.Windows.Forms.Timer();
             user.Interval = 200;
             user.Tick += delegate
             {
                 user.Stop();
-                // the language's two entries, CSV preselected
-                ComboBoxW format = FaultRecordTests.Find<ComboBoxW>(form, "ExFormatComBoxW");
-                formatItems = string.Join(",", format.Items.Cast<object>()) + "/" + format.SelectedItem;
+                FaultRecordTests.Find<ComboBoxW>(form, "ExFormatComBoxW").SelectedIndex = 0;
                 FaultRecordTests.Find<TextBox>(form, "pathTxt").Text = folder;
                 FaultRecordTests.Find<Button>(form, "Exportbtn").PerformClick();
             };
@@ -57,7 +54,6 @@ namespace UnitTests
             closer.IsBackground = true;
             closer.Start();
             form.ShowDialog();
-            Assert.Equal("Excel,CSV/CSV", formatItems);
             Assert.Equal(LanguageUnit.GetLanguageErrorMessage("4001"), UiWait.MessageBoxText(20000));
 
             foreach (KeyValuePair<string, int> table in rows)

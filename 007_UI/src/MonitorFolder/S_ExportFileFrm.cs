@@ -88,9 +88,8 @@ namespace UI.MonitorFolder
             this.ExportFileFrmExportFormat.SetBounds(220, 16, 160, 24);
             this.ExFormatComBoxW.Name = "ExFormatComBoxW";
             this.ExFormatComBoxW.DropDownStyle = ComboBoxStyle.DropDownList;
-            //语言资源填两项并选中第2项(LanguageUnit)：Excel(Jet/ACE OLE DB，仅Windows)在前，默认CSV
-            this.ExFormatComBoxW.Items.AddRange(new object[] { "Excel", "CSV" });
-            this.ExFormatComBoxW.SelectedIndex = 1;
+            this.ExFormatComBoxW.Items.AddRange(new object[] { "CSV", "Excel" });
+            this.ExFormatComBoxW.SelectedIndex = 0;
             this.ExFormatComBoxW.SetBounds(224, 46, 150, 24);
             this.startTimeLbl.Name = "startTimeLbl";
             this.startTimeLbl.Text = "Start time";
@@ -205,8 +204,8 @@ namespace UI.MonitorFolder
             PubParameterUnit.G_EXtypesODU = ODUchkBox.Checked ? "odu" : "";
             PubParameterUnit.G_EXtypesIDU = IDUchkBox.Checked ? "idu" : "";
             PubParameterUnit.G_EXtypesMS = MSchkBox.Checked ? "ms" : "";
-            PubParameterUnit.G_EXformatCSV = ExFormatComBoxW.SelectedIndex == 1 ? "csv" : "";
-            PubParameterUnit.G_EXformatEXCEL = ExFormatComBoxW.SelectedIndex == 0 ? "excel" : "";
+            PubParameterUnit.G_EXformatCSV = ExFormatComBoxW.SelectedIndex == 0 ? "csv" : "";
+            PubParameterUnit.G_EXformatEXCEL = ExFormatComBoxW.SelectedIndex == 1 ? "excel" : "";
             //与库中mDateTime相同的"s"格式
             PubParameterUnit.G_EXTimeSTART = startTimeDTP.Value.ToString("s");
             PubParameterUnit.G_EXTimeEND = endTimeDTP.Value.ToString("s");
