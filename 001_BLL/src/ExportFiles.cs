@@ -631,9 +631,7 @@ namespace BLL
             // as "xlsx not available".
             try
             {
-                // Mono没有OLE DB：连接的构造抛出后，未构造完的对象在终结时再抛出并结束进程，故在此抛出，导出失败
-                if (Type.GetType("Mono.Runtime") != null)
-                    throw new NotSupportedException("Jet OLE DB needs Windows");
+                ExportServer.subCheckOleDb();
                 // Fixed probe file name. A file of that name already in the folder is deleted
                 // first.
                 string strFileName = strPath + "\\testVersion.xlsx";
@@ -1587,9 +1585,7 @@ namespace BLL
                 {
                     try
                     {
-                        // Mono没有OLE DB：连接的构造抛出后，未构造完的对象在终结时再抛出并结束进程，故在此抛出，导出失败
-                        if (Type.GetType("Mono.Runtime") != null)
-                            throw new NotSupportedException("Jet OLE DB needs Windows");
+                        ExportServer.subCheckOleDb();
                         String strConn;
                         if (strExpName == "xlsx")
                             strConn = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + filename + ";Extended Properties='Excel 12.0 Xml;HDR=YES'";

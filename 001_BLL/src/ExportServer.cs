@@ -16,6 +16,15 @@ namespace BLL
     public class ExportServer
     {
         /// <summary>
+        /// Mono没有OLE DB：连接的构造抛出后，未构造完的对象在终结时再抛出并结束进程，故在建连接前抛出，导出失败
+        /// </summary>
+        internal static void subCheckOleDb()
+        {
+            if (Type.GetType("Mono.Runtime") != null)
+                throw new NotSupportedException("Jet OLE DB needs Windows");
+        }
+
+        /// <summary>
         /// _lopen is used only as a probe: if the file cannot be opened for read/write with sharing
         /// allowed, another process is assumed to hold it, and the export skips that file.
         /// </summary>
@@ -453,9 +462,7 @@ namespace BLL
                 string strC = null;
                 try
                 {
-                    // Mono没有OLE DB：连接的构造抛出后，未构造完的对象在终结时再抛出并结束进程，故在此抛出，导出失败
-                    if (Type.GetType("Mono.Runtime") != null)
-                        throw new NotSupportedException("Jet OLE DB needs Windows");
+                    subCheckOleDb();
                     // Jet 4.0 with "Excel 8.0" writes the .xls format, and the workbook is created
                     // at the path by CREATE TABLE. The Jet provider is available only to 32-bit
                     // processes.

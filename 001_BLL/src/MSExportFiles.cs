@@ -270,9 +270,7 @@ namespace BLL
                 string s = null;
                 try
                 {
-                    // Mono没有OLE DB：连接的构造抛出后，未构造完的对象在终结时再抛出并结束进程，故在此抛出，导出失败
-                    if (Type.GetType("Mono.Runtime") != null)
-                        throw new NotSupportedException("Jet OLE DB needs Windows");
+                    ExportServer.subCheckOleDb();
 
                     //数据库的名字
                     string tableName = "MSInfo_Table";

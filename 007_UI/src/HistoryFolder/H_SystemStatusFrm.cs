@@ -1,14 +1,12 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
 using CommonUnit;
 using CommonUnit.ControlUnit;
 using CommonUnit.ControlUnit.Language;
 using CommonUnit.LogUnit;
-using Model.Entity;
 using Model.Enum;
-using UI.Business;
+using UI.MonitorFolder;
 
 namespace UI.HistoryFolder
 {
@@ -58,7 +56,9 @@ namespace UI.HistoryFolder
 
         private void H_SystemStatusFrm_Load(object sender, EventArgs e)
         {
-            this.CreateUnits();
+            //先按停靠排好面板，室内机按面板宽度换行
+            this.PerformLayout();
+            M_SystemStatusFrm.CreateUnits(this.autoScrollPanel1, this.dicOutDoor, this.dicInDoor, true);
             try
             {
                 LanguageUnit.SetInitLanguage(this, this.Name, false);
@@ -73,55 +73,6 @@ namespace UI.HistoryFolder
         }
 
         /// <summary>
-        /// 按配置树建室外机与室内机控件：第一行室外机，下面室内机按面板宽度换行
-        /// </summary>
-        private void CreateUnits()
-        {
-            //先按停靠排好面板，室内机按面板宽度换行
-            this.PerformLayout();
-            List<ConfigTree> oduList = MonitorBusiness.GetConfigTreeList("ODU");
-            List<ConfigTree> iduList = MonitorBusiness.GetConfigTreeList("IDU");
-            int x = 10;
-            if (oduList != null)
-            {
-                foreach (ConfigTree configTree in oduList)
-                {
-                    SystemOutDoorW outDoorW = new SystemOutDoorW(configTree.Node1Text, configTree.address.ToString());
-                    outDoorW.Tag = "systemOutDoorW";
-                    outDoorW.Location = new Point(x, 10);
-                    this.autoScrollPanel1.Controls.Add(outDoorW);
-                    this.dicOutDoor[configTree.address] = outDoorW;
-                    x += outDoorW.Width + 10;
-                }
-            }
-            if (iduList != null)
-            {
-                //室内机背景图(运行、停机、离线，各有选中图)，都以 0 为缺省键
-                Dictionary<int, Bitmap> listOn = new Dictionary<int, Bitmap> { { 0, Properties.Resources.SysInDoorOn } };
-                Dictionary<int, Bitmap> listClick = new Dictionary<int, Bitmap> { { 0, Properties.Resources.SysInDoorClick } };
-                Dictionary<int, Bitmap> listOff = new Dictionary<int, Bitmap> { { 0, Properties.Resources.SysInDoorOff } };
-                Dictionary<int, Bitmap> listOffClick = new Dictionary<int, Bitmap> { { 0, Properties.Resources.SysInDoorOffClick } };
-                Dictionary<int, Bitmap> listOffLine = new Dictionary<int, Bitmap> { { 0, Properties.Resources.SysInDoorOffLine } };
-                Dictionary<int, Bitmap> listOffLineClick = new Dictionary<int, Bitmap> { { 0, Properties.Resources.SysInDoorOffLineClick } };
-                int i = 0;
-                foreach (ConfigTree configTree in iduList)
-                {
-                    SystemInDoorW inDoorW = new SystemInDoorW(listOn, listClick, listOff, listOffClick, listOffLine, listOffLineClick,
-                        configTree.InDoorEnum, true, configTree.address.ToString(), PubMethodUnit.p_funGetIDUHpKBtuByUnit(configTree.HPint).ToString());
-                    inDoorW.Address = configTree.address.ToString();
-                    inDoorW.Tag = "systemInDoorW";
-                    inDoorW.BorderStyle = BorderStyle.FixedSingle;
-                    //加入面板后按缩放后的大小排列
-                    this.autoScrollPanel1.Controls.Add(inDoorW);
-                    int columns = Math.Max(1, (this.autoScrollPanel1.ClientSize.Width - 10) / (inDoorW.Width + 10));
-                    inDoorW.Location = new Point(10 + (i % columns) * (inDoorW.Width + 10), 126 + (i / columns) * (inDoorW.Height + 10));
-                    this.dicInDoor[configTree.address] = inDoorW;
-                    i++;
-                }
-            }
-        }
-
-        /// <summary>
         /// 显示 UI 队列中最新的一帧(clsHistory.InsertQuery 放入的当前回放帧)
         /// </summary>
         public void RefreshData()
@@ -132,22 +83,7 @@ namespace UI.HistoryFolder
             try
             {
                 //队列中的帧其它视图也要用，换算在副本上做
-                Dictionary<string, object> dicShow = (Dictionary<string, object>)PubMethodUnit.Clone(dicData);
-                List<SystemEntity> systemEntityList = (List<SystemEntity>)dicShow["SYSTEM"];
-                if (systemEntityList.Count > 0)
-                    this.systemSystemW1.SetValues(systemEntityList[0]);
-                foreach (OutDoorEntity outDoorEntity in (List<OutDoorEntity>)dicShow["ODU"])
-                {
-                    if (this.dicOutDoor.ContainsKey(outDoorEntity.Address))
-                        this.dicOutDoor[outDoorEntity.Address].SetValues(outDoorEntity);
-                }
-                foreach (InDoorEntity inDoorEntity in (List<InDoorEntity>)dicShow["IDU"])
-                {
-                    inDoorEntity.SetTemperature = MonitorBusiness.SettingTempByModel(inDoorEntity.DSPRT, inDoorEntity.DSPHT, inDoorEntity.RunModel);
-                    inDoorEntity.WSP = MonitorBusiness.GetWSPStr(inDoorEntity.WSP);
-                    if (this.dicInDoor.ContainsKey(inDoorEntity.Address))
-                        this.dicInDoor[inDoorEntity.Address].SetValues(inDoorEntity);
-                }
+                M_SystemStatusFrm.ShowFrame((Dictionary<string, object>)PubMethodUnit.Clone(dicData), this.systemSystemW1, this.dicOutDoor, this.dicInDoor);
             }
             catch (Exception ex)
             {

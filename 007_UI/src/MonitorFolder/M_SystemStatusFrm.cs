@@ -66,7 +66,9 @@ namespace UI.MonitorFolder
 
         private void M_SystemStatusFrm_Load(object sender, EventArgs e)
         {
-            this.CreateUnits();
+            //先按停靠排好面板，室内机按面板宽度换行
+            this.PerformLayout();
+            CreateUnits(this.autoScrollPanel1, this.dicOutDoor, this.dicInDoor, false);
             try
             {
                 LanguageUnit.SetInitLanguage(this, this.Name, false);
@@ -81,12 +83,10 @@ namespace UI.MonitorFolder
         }
 
         /// <summary>
-        /// 按配置树建室外机与室内机控件：第一行室外机，下面室内机按面板宽度换行
+        /// 按配置树建室外机与室内机控件：第一行室外机，下面室内机按面板宽度换行(历史视图也用)
         /// </summary>
-        private void CreateUnits()
+        internal static void CreateUnits(AutoScrollPanel autoScrollPanel1, Dictionary<int, SystemOutDoorW> dicOutDoor, Dictionary<int, SystemInDoorW> dicInDoor, bool isHistory)
         {
-            //先按停靠排好面板，室内机按面板宽度换行
-            this.PerformLayout();
             List<ConfigTree> oduList = MonitorBusiness.GetConfigTreeList("ODU");
             List<ConfigTree> iduList = MonitorBusiness.GetConfigTreeList("IDU");
             int x = 10;
@@ -97,8 +97,8 @@ namespace UI.MonitorFolder
                     SystemOutDoorW outDoorW = new SystemOutDoorW(configTree.Node1Text, configTree.address.ToString());
                     outDoorW.Tag = "systemOutDoorW";
                     outDoorW.Location = new Point(x, 10);
-                    this.autoScrollPanel1.Controls.Add(outDoorW);
-                    this.dicOutDoor[configTree.address] = outDoorW;
+                    autoScrollPanel1.Controls.Add(outDoorW);
+                    dicOutDoor[configTree.address] = outDoorW;
                     x += outDoorW.Width + 10;
                 }
             }
@@ -114,16 +114,18 @@ namespace UI.MonitorFolder
                 int i = 0;
                 foreach (ConfigTree configTree in iduList)
                 {
-                    SystemInDoorW inDoorW = new SystemInDoorW(listOn, listClick, listOff, listOffClick, listOffLine, listOffLineClick,
-                        configTree.InDoorEnum, configTree.address.ToString(), PubMethodUnit.p_funGetIDUHpKBtuByUnit(configTree.HPint).ToString());
+                    string hp = PubMethodUnit.p_funGetIDUHpKBtuByUnit(configTree.HPint).ToString();
+                    SystemInDoorW inDoorW = isHistory
+                        ? new SystemInDoorW(listOn, listClick, listOff, listOffClick, listOffLine, listOffLineClick, configTree.InDoorEnum, true, configTree.address.ToString(), hp)
+                        : new SystemInDoorW(listOn, listClick, listOff, listOffClick, listOffLine, listOffLineClick, configTree.InDoorEnum, configTree.address.ToString(), hp);
                     inDoorW.Address = configTree.address.ToString();
                     inDoorW.Tag = "systemInDoorW";
                     inDoorW.BorderStyle = BorderStyle.FixedSingle;
                     //加入面板后按缩放后的大小排列
-                    this.autoScrollPanel1.Controls.Add(inDoorW);
-                    int columns = Math.Max(1, (this.autoScrollPanel1.ClientSize.Width - 10) / (inDoorW.Width + 10));
+                    autoScrollPanel1.Controls.Add(inDoorW);
+                    int columns = Math.Max(1, (autoScrollPanel1.ClientSize.Width - 10) / (inDoorW.Width + 10));
                     inDoorW.Location = new Point(10 + (i % columns) * (inDoorW.Width + 10), 126 + (i / columns) * (inDoorW.Height + 10));
-                    this.dicInDoor[configTree.address] = inDoorW;
+                    dicInDoor[configTree.address] = inDoorW;
                     i++;
                 }
             }
@@ -142,25 +144,33 @@ namespace UI.MonitorFolder
             {
                 //队列中的帧其它视图也要用，换算在副本上做
                 this.dicShow = (Dictionary<string, object>)PubMethodUnit.Clone(dicData);
-                List<SystemEntity> systemEntityList = (List<SystemEntity>)this.dicShow["SYSTEM"];
-                if (systemEntityList.Count > 0)
-                    this.systemSystemW1.SetValues(systemEntityList[0]);
-                foreach (OutDoorEntity outDoorEntity in (List<OutDoorEntity>)this.dicShow["ODU"])
-                {
-                    if (this.dicOutDoor.ContainsKey(outDoorEntity.Address))
-                        this.dicOutDoor[outDoorEntity.Address].SetValues(outDoorEntity);
-                }
-                foreach (InDoorEntity inDoorEntity in (List<InDoorEntity>)this.dicShow["IDU"])
-                {
-                    inDoorEntity.SetTemperature = MonitorBusiness.SettingTempByModel(inDoorEntity.DSPRT, inDoorEntity.DSPHT, inDoorEntity.RunModel);
-                    inDoorEntity.WSP = MonitorBusiness.GetWSPStr(inDoorEntity.WSP);
-                    if (this.dicInDoor.ContainsKey(inDoorEntity.Address))
-                        this.dicInDoor[inDoorEntity.Address].SetValues(inDoorEntity);
-                }
+                ShowFrame(this.dicShow, this.systemSystemW1, this.dicOutDoor, this.dicInDoor);
             }
             catch (Exception ex)
             {
                 Logs.LogInfo("系统状态图显示异常", ex);
+            }
+        }
+
+        /// <summary>
+        /// 把一帧的副本显示到系统、室外机、室内机控件上(历史视图也用)：内机的设定温度和风速换算成显示文字
+        /// </summary>
+        internal static void ShowFrame(Dictionary<string, object> dicShow, SystemSystemW systemSystemW1, Dictionary<int, SystemOutDoorW> dicOutDoor, Dictionary<int, SystemInDoorW> dicInDoor)
+        {
+            List<SystemEntity> systemEntityList = (List<SystemEntity>)dicShow["SYSTEM"];
+            if (systemEntityList.Count > 0)
+                systemSystemW1.SetValues(systemEntityList[0]);
+            foreach (OutDoorEntity outDoorEntity in (List<OutDoorEntity>)dicShow["ODU"])
+            {
+                if (dicOutDoor.ContainsKey(outDoorEntity.Address))
+                    dicOutDoor[outDoorEntity.Address].SetValues(outDoorEntity);
+            }
+            foreach (InDoorEntity inDoorEntity in (List<InDoorEntity>)dicShow["IDU"])
+            {
+                inDoorEntity.SetTemperature = MonitorBusiness.SettingTempByModel(inDoorEntity.DSPRT, inDoorEntity.DSPHT, inDoorEntity.RunModel);
+                inDoorEntity.WSP = MonitorBusiness.GetWSPStr(inDoorEntity.WSP);
+                if (dicInDoor.ContainsKey(inDoorEntity.Address))
+                    dicInDoor[inDoorEntity.Address].SetValues(inDoorEntity);
             }
         }
 
