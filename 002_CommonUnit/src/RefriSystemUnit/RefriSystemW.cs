@@ -25,7 +25,7 @@ namespace RefriSystemUnit
         //自动切换的间隔(毫秒)
         private const int AUTO_INTERVAL = 3000;
         //室内机显示的参数
-        private static readonly string[] iduParams = { "ONOFF", "RunModel", "T1", "T2", "T2A", "T2B", "EXV", "ErrorCode" };
+        private static readonly string[] iduParams = { "ONOFF", "RunModel", "T1", "T2", "T2A", "T2B", "EXV", "FP" };
 
         private ComboBoxW iduGroupCB;
         private Button refriSysIndoorAutoSwitchW;

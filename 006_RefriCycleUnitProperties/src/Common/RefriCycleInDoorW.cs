@@ -15,7 +15,7 @@ namespace RefriCycleUnit.Common
         /// 显示的室内机参数(实体属性名)，每个数组一列
         /// </summary>
         private static readonly string[][] iduParams = {
-            new string[] { "ONOFF", "RunModel", "SetTemperature", "WSP", "ErrorCode" },
+            new string[] { "ONOFF", "RunModel", "SetTemperature", "WSP", "FP" },
             new string[] { "T1", "T2", "T2A", "T2B", "EXV" } };
 
         //自动切换的间隔(毫秒)
