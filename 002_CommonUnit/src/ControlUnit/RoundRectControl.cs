@@ -10,7 +10,6 @@ namespace CommonUnit.ControlUnit
     public class RoundRectControl : Control
     {
         private Image image;
-        private string text = "";
         private Font font;
 
         public Image btnImage
@@ -23,14 +22,13 @@ namespace CommonUnit.ControlUnit
             }
         }
 
+        /// <summary>
+        /// 按钮文字，与Text为同一属性
+        /// </summary>
         public string btnTXT
         {
-            get { return text; }
-            set
-            {
-                text = value;
-                this.Invalidate();
-            }
+            get { return this.Text; }
+            set { this.Text = value; }
         }
 
         public Font btnFont
@@ -49,6 +47,12 @@ namespace CommonUnit.ControlUnit
             this.Cursor = Cursors.Hand;
         }
 
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            this.Invalidate();
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
@@ -59,7 +63,7 @@ namespace CommonUnit.ControlUnit
                 left += image.Width + 8;
             }
             Rectangle textRect = new Rectangle(left, 0, Math.Max(0, this.Width - left), this.Height);
-            TextRenderer.DrawText(e.Graphics, text, btnFont, textRect, this.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+            TextRenderer.DrawText(e.Graphics, this.Text, btnFont, textRect, this.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
         }
     }
 }
