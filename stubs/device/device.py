@@ -178,7 +178,9 @@ class Device:
                     st[7] = self.c3_mode[mode]
                 else:
                     self.log("C3: unknown mode value %d (add it to c3_mode)" % mode)
-            if fan:                                  # E_WindSpeedSource 1..3 (0: not given)
+            if fan == 0x07:                          # E_WindSpeedSource 7: auto (0: not given)
+                st[8] = 0x3F                         # auto, speed code 7 in bits 3..6
+            elif fan:                                # 1, 2, 4: low, medium, high
                 st[8] = 0x78 | (fan & 0x07)          # manual, speed in bits 0..2
             if temp:
                 st[21] = st[22] = temp & 0x7F        # set temperatures (cooling/heating)

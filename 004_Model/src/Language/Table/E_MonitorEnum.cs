@@ -45,25 +45,25 @@ namespace Model.Language.Table
         Pulse
     }
     /// <summary>
-    /// 风速档位
+    /// 风速档位(显示码：7自动，1低，3中，5高，与MonitorBusiness.GetWSPStr一致)
     /// </summary>
     public enum E_WindSpeedPulse
     {
-        SpeedCodeMax = 0,
-        Speed0110,
-        Speed0120,
-        Speed0140,
+        SpeedCodeMax = 7,
+        Speed0110 = 1,
+        Speed0120 = 3,
+        Speed0140 = 5,
         Pulse
     }
     /// <summary>
-    /// 协议中的风速码
+    /// 协议中的风速码(3位：7即最大码为自动，1低，2中，4高)
     /// </summary>
     public enum E_WindSpeedSource
     {
-        SpeedCodeMax = 0,
-        Speed0110,
-        Speed0120,
-        Speed0140
+        SpeedCodeMax = 7,
+        Speed0110 = 1,
+        Speed0120 = 2,
+        Speed0140 = 4
     }
     /// <summary>
     /// 数据缺省值
