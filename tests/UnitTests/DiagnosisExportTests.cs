@@ -81,10 +81,15 @@ namespace UnitTests
                 string resultText = null;
                 string message = null;
                 List<string> cells = new List<string>();
+                // The text the diagnosis button draws once code 20 has shown the diagnosis time label
+                RoundRectControl button = FaultRecordTests.Find<RoundRectControl>(session.Main, "diagnnosisBtn");
+                string runningText = null;
                 System.Windows.Forms.Timer watch = new System.Windows.Forms.Timer();
                 watch.Interval = 500;
                 watch.Tick += delegate
                 {
+                    if (runningText == null && FaultRecordTests.Find<Label>(session.Main, "DiagnosisTtimeLbl").Visible)
+                        runningText = button.btnTXT;
                     DiagnosisResult result = Application.OpenForms.OfType<DiagnosisResult>().FirstOrDefault(f => f.Visible);
                     if (result != null)
                     {
@@ -120,6 +125,8 @@ namespace UnitTests
                 Assert.Equal("Te-Tes", table.Rows[1]["item"]);
                 Assert.All(cells.Skip(1), c => Assert.Matches("=.*/[123]$", c));
                 Assert.False(PubParameterUnit.G_Diagnosis_Flag);
+                Assert.Equal("正在诊断...", runningText);
+                Assert.Equal("Diagnosis", button.btnTXT);
             }
         }
 

@@ -97,7 +97,7 @@ namespace UnitTests
             }
         }
 
-        private static void RunDeviceScript(string script, string args)
+        internal static void RunDeviceScript(string script, string args)
         {
             ProcessStartInfo info = new ProcessStartInfo("bash", "../stubs/device/" + script + " " + args);
             info.UseShellExecute = false;

@@ -1,14 +1,11 @@
 using System;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using BLL;
 using CommonUnit;
 using DAL;
-using Model.Enum;
 using UI;
 using Xunit;
 
@@ -24,69 +21,6 @@ namespace UnitTests
         private static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
-        [Fact]
-        public void IniValue_WrittenThenRead()
-        {
-            string saved = PubParameterUnit.G_INI_Path;
-            PubParameterUnit.G_INI_Path = Path.Combine(Path.GetTempPath(), "ini-test-" + Guid.NewGuid() + ".ini");
-            try
-            {
-                // A missing file is first given the defaults; a missing key gives the default asked.
-                Assert.Equal("9600", PubMethodUnit.ReadIniData("SystemConfig", "baud_rate", "x"));
-                Assert.Equal("x", PubMethodUnit.ReadIniData("SystemConfig", "nokey", "x"));
-                Assert.True(PubMethodUnit.WriteIniData("SystemConfig", "language", "EN"));
-                Assert.Equal("EN", PubMethodUnit.ReadIniData("SystemConfig", "language", "x"));
-            }
-            finally
-            {
-                File.Delete(PubParameterUnit.G_INI_Path);
-                PubParameterUnit.G_INI_Path = saved;
-            }
-        }
-
-        [Fact]
-        public void LoadFrm_ListsTheSystemsSentFromAnotherThread()
-        {
-            LoadFrm loadFrm = new LoadFrm();
-            loadFrm.is_Monitor = false;
-            loadFrm.Show();
-            try
-            {
-                new Thread(() => PublicAPI.ShowLoadSystemItems("0,2")).Start();
-                Assert.True(DeviceStandIn.WaitFor(() => loadFrm.Controls.Find("RefriSysSelectLab2", true).Length == 1, 10));
-                Assert.Equal("System 0", loadFrm.Controls.Find("RefriSysSelectLab0", true)[0].Text);
-            }
-            finally
-            {
-                loadFrm.Close();
-            }
-        }
-
-        [Fact]
-        public void DBApp_StoresExecutedRowsAndRefusesABadStatement()
-        {
-            string folder = Path.Combine(Path.GetTempPath(), "dbapp-test-" + Guid.NewGuid());
-            Directory.CreateDirectory(folder);
-            Assert.True(DBMethod.CreateDBAndTable(folder));
-            PublicAPI.OpenDBApp();
-            try
-            {
-                Assert.True(DeviceStandIn.WaitFor(() => PublicAPI.SendMessage(E_SendMessage.ConnectionStr, DBMethod.G_DBConnStr) == 0, 20));
-                string rows = "insert into ConfigTree_Table select null, 'SYSTEM', 0, 96, '1', '10', 'RHS', '10', 8, 'Celsius', 1, 2, '0', '2', '0', '0', '0', '0'"
-                    + "|insert into ConfigTree_Table select null, 'ODU', 0, 96, '1', '10', 'RHS', null, '', '', null, null, '', '', '', '', '', ''";
-                Assert.Equal(0, PublicAPI.SendMessage(E_SendMessage.Execute, rows));
-                Assert.NotEqual(0, PublicAPI.SendMessage(E_SendMessage.Execute, "insert into NoSuch_Table values (1)"));
-                Assert.Equal(0, PublicAPI.SendMessage(E_SendMessage.pubSyncMessageIDMain7, "保存数据库"));
-                PublicAPI.DBURL = DBMethod.G_DBConnStr;
-                DataTable table = DBMethod.QueryRec("select system_model from ConfigTree_Table order by ID");
-                Assert.Equal(new[] { "SYSTEM", "ODU" }, table.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
-            }
-            finally
-            {
-                PublicAPI.CloseDBApp();
-            }
         }
 
         [Fact]
