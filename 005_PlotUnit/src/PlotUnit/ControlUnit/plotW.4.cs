@@ -622,6 +622,9 @@ namespace PlotUnit.ControlUnit
         /// </summary>
         private void subInitDataTable()
         {
+            // Selecting the first cell scrolls the grid back to column 0 while all columns still
+            // exist; Mono would otherwise paint from a column removed below.
+            if (dgvValue.RowCount > 0) dgvValue.CurrentCell = dgvValue[0, 0];
             dgvValue.Rows.Clear();
             // The double cursor table has 17 columns, with values in the even columns up to 16.
             // The other modes use 7 columns, up to 6.
