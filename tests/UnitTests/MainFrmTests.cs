@@ -53,10 +53,12 @@ namespace UnitTests
                 frmConfigFrm config = Application.OpenForms.OfType<frmConfigFrm>().Single(f => f.Visible);
                 config.Close();
 
-                SystemInDoorW tile = SelectIdu1(session);
-                Assert.Equal("24", tile.Controls["label104"].Text);
-                Invoke(session.Main, "MainFrm_KeyDown", session.Main, new KeyEventArgs(Keys.Oemplus));
-                Assert.True(MonitorSession.Pump(() => tile.Controls["label104"].Text == "25", 30000), "set temperature " + tile.Controls["label104"].Text);
+                WithIdu1Selected(session, (view, tile) =>
+                {
+                    Assert.Equal("24", tile.Controls["label104"].Text);
+                    Invoke(session.Main, "MainFrm_KeyDown", session.Main, new KeyEventArgs(Keys.Oemplus));
+                    Assert.True(MonitorSession.Pump(() => tile.Controls["label104"].Text == "25", 30000), "set temperature " + tile.Controls["label104"].Text);
+                });
             }
         }
 
@@ -69,16 +71,18 @@ namespace UnitTests
         {
             using (MonitorSession session = new MonitorSession(DeviceJson()))
             {
-                SystemInDoorW tile = SelectIdu1(session);
-                string mode = tile.Controls["lblRunModel"].Text;
-                ControlCommandsUnit panel = session.Main.MdiChildren.OfType<M_SystemStatusFrm>().Single().controlCommandsUnit1;
-                foreach (string[] speed in new[] { new[] { "btnSpeedAuto", "A" }, new[] { "btnSpeedLow", "L" }, new[] { "btnSpeedMid", "M" }, new[] { "btnSpeedHigh", "H" } })
+                WithIdu1Selected(session, (view, tile) =>
                 {
-                    Assert.True(MonitorSession.Pump(() => !panel.Controls["lblPrompt"].Visible, 30000));
-                    FaultRecordTests.Click(panel, speed[0]);
-                    Assert.True(MonitorSession.Pump(() => tile.Controls["label106"].Text == speed[1], 30000), speed[0] + ": " + tile.Controls["label106"].Text);
-                    Assert.Equal(mode, tile.Controls["lblRunModel"].Text);
-                }
+                    string mode = tile.Controls["lblRunModel"].Text;
+                    ControlCommandsUnit panel = view.controlCommandsUnit1;
+                    foreach (string[] speed in new[] { new[] { "btnSpeedAuto", "A" }, new[] { "btnSpeedLow", "L" }, new[] { "btnSpeedMid", "M" }, new[] { "btnSpeedHigh", "H" } })
+                    {
+                        Assert.True(MonitorSession.Pump(() => !panel.Controls["lblPrompt"].Visible, 30000));
+                        FaultRecordTests.Click(panel, speed[0]);
+                        Assert.True(MonitorSession.Pump(() => tile.Controls["label106"].Text == speed[1], 30000), speed[0] + ": " + tile.Controls["label106"].Text);
+                        Assert.Equal(mode, tile.Controls["lblRunModel"].Text);
+                    }
+                });
             }
         }
 
@@ -94,7 +98,7 @@ namespace UnitTests
             {
                 MonitorSession session = new MonitorSession(DeviceJson());
                 MessageOf(() => Invoke(session.Main, "closeBtn_Click", null, EventArgs.Empty));
-                Assert.True(false, "the program did not end");
+                Assert.Fail("the program did not end");
             }
             ProcessStartInfo info = new ProcessStartInfo("mono", "xunit.console.exe UnitTests.dll -noshadow -noappdomain -method "
                 + typeof(MainFrmTests).FullName + ".ExitButton_EndsTheMonitoringDBAppAndTheProcess");
@@ -116,16 +120,26 @@ namespace UnitTests
             }
         }
 
-        /// <summary>Opens the status view from MainFrm's button and selects IDU 1's tile (codes 0 and 3).</summary>
-        private static SystemInDoorW SelectIdu1(MonitorSession session)
+        /// <summary>
+        /// Opens the status view from MainFrm's button, selects IDU 1's tile (codes 0 and 3) and runs
+        /// the test; the view (one instance, M_SystemStatusFrm.GetWindow) is closed for the other tests.
+        /// </summary>
+        private static void WithIdu1Selected(MonitorSession session, Action<M_SystemStatusFrm, SystemInDoorW> test)
         {
             FaultRecordTests.Click(session.Main, "SysStaBtn");
             M_SystemStatusFrm view = session.Main.MdiChildren.OfType<M_SystemStatusFrm>().Single();
-            SystemInDoorW tile = null;
-            Assert.True(MonitorSession.Pump(() => (tile = view.Controls.Find("SystemInDoorW", true).Cast<SystemInDoorW>()
-                .FirstOrDefault(t => t.Address == "1" && t.Controls["label104"].Text != "--")) != null, 30000));
-            tile.inDoorBtn_Click(null, EventArgs.Empty);
-            return tile;
+            try
+            {
+                SystemInDoorW tile = null;
+                Assert.True(MonitorSession.Pump(() => (tile = view.Controls.Find("SystemInDoorW", true).Cast<SystemInDoorW>()
+                    .FirstOrDefault(t => t.Address == "1" && t.Controls["label104"].Text != "--")) != null, 30000));
+                tile.inDoorBtn_Click(null, EventArgs.Empty);
+                test(view, tile);
+            }
+            finally
+            {
+                view.Close();
+            }
         }
 
         private static void Invoke(MainFrm main, string method, params object[] args)
