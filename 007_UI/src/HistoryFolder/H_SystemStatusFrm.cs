@@ -171,7 +171,7 @@ namespace UI.HistoryFolder
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "H_SystemStatusFrm";
             this.Text = "H_SystemStatusFrm";
-            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Activated += new System.EventHandler(this.H_SystemStatusFrm_Activated);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.H_SystemStatusFrm_FormClosed);
             this.Load += new System.EventHandler(this.H_SystemStatusFrm_Load);

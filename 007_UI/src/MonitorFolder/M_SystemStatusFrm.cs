@@ -343,7 +343,7 @@ namespace UI.MonitorFolder
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "M_SystemStatusFrm";
             this.Text = "M_SystemStatusFrm";
-            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Activated += new System.EventHandler(this.M_SystemStatusFrm_Activated);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.M_SystemStatusFrm_FormClosed);
             this.Load += new System.EventHandler(this.M_SystemStatusFrm_Load);
