@@ -34,7 +34,6 @@ for _ in $(seq 3000); do
 done
 sleep 2
 kill $runner 2>/dev/null
-rc=0
 cat ../tests/out.log
 [ -n "${xvfb:-}" ] && kill $xvfb
 line=$(grep -E "Total: [0-9]+" ../tests/out.log | tail -1)
@@ -43,4 +42,4 @@ failed=$(echo "$line" | sed -E 's/.*Errors: ([0-9]+), Failed: ([0-9]+).*/\1 \2/'
 skipped=$(echo "$line" | sed -E 's/.*Skipped: ([0-9]+).*/\1/')
 if [ -z "$line" ]; then echo "0 passed, 1 failed"; exit 1; fi
 echo "$((total - failed - skipped)) passed, $failed failed"
-[ "$rc" -eq 0 ] && [ "$failed" -eq 0 ]
+[ "$failed" -eq 0 ]

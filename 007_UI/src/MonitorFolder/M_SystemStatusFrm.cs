@@ -114,10 +114,8 @@ namespace UI.MonitorFolder
                 int i = 0;
                 foreach (ConfigTree configTree in iduList)
                 {
-                    string hp = PubMethodUnit.p_funGetIDUHpKBtuByUnit(configTree.HPint).ToString();
-                    SystemInDoorW inDoorW = isHistory
-                        ? new SystemInDoorW(listOn, listClick, listOff, listOffClick, listOffLine, listOffLineClick, configTree.InDoorEnum, true, configTree.address.ToString(), hp)
-                        : new SystemInDoorW(listOn, listClick, listOff, listOffClick, listOffLine, listOffLineClick, configTree.InDoorEnum, configTree.address.ToString(), hp);
+                    SystemInDoorW inDoorW = new SystemInDoorW(listOn, listClick, listOff, listOffClick, listOffLine, listOffLineClick,
+                        configTree.InDoorEnum, isHistory, configTree.address.ToString(), PubMethodUnit.p_funGetIDUHpKBtuByUnit(configTree.HPint).ToString());
                     inDoorW.Address = configTree.address.ToString();
                     inDoorW.Tag = "systemInDoorW";
                     inDoorW.BorderStyle = BorderStyle.FixedSingle;
