@@ -169,8 +169,17 @@ namespace BLL
             // holds for calls made by exportFileDele alone.
             ExfDele dele = (ExfDele)((System.Runtime.Remoting.Messaging.AsyncResult)result).AsyncDelegate;
             // Rethrows here any exception that escaped exportFileMain, for example one from
-            // exTOcsv.
-            string flag = dele.EndInvoke(result);
+            // exTOcsv; it is logged and reported as a failed export.
+            string flag;
+            try
+            {
+                flag = dele.EndInvoke(result);
+            }
+            catch (Exception ex)
+            {
+                CommonUnit.LogUnit.Logs.LogInfo("导出异常.", ex);
+                flag = "false";
+            }
             // null means no selected table had more than one record in the range (message 4005).
             // Any other value is "true" or "false".
             if (flag != null)//两种情况：1、没有找到符合条件的数据；2、导出成功。
@@ -220,9 +229,10 @@ namespace BLL
 
             // Stays null unless at least one selected table has more than one record in the range.
             string retinfo = null;
-            // Holds only the result of the last file written. An earlier file that failed is
-            // hidden when a later one succeeds.
+            // Holds the result of the last file written. blnAllFilesOk records whether every
+            // file written so far succeeded.
             bool f = false;
+            bool blnAllFilesOk = true;
 
             // Base output folder. Each file path is built by appending to it, and it is reset to
             // G_EXPath after every file so the paths do not pile up.
@@ -280,14 +290,14 @@ namespace BLL
                                 // Temporary name inside the output folder. exTOcsv renames it to
                                 // "<table>-<timestamp>-<n>.csv" once the check passes.
                                 dbpath = dbpath + "\\" + (intFileID).ToString() + "-tmp.csv";
-                                f = exTOcsv(dbpath, flagopen, strODUTableName, intFileStartFrameNo.ToString(), intFileEndFrameNo.ToString(), (intFileID).ToString(), _strExportODUHeader, strFileNameDateTime);
+                                blnAllFilesOk &= (f = exTOcsv(dbpath, flagopen, strODUTableName, intFileStartFrameNo.ToString(), intFileEndFrameNo.ToString(), (intFileID).ToString(), _strExportODUHeader, strFileNameDateTime));
                                 intFileStartFrameNo = intFileEndFrameNo + 1;
                                 dbpath = PubParameterUnit.G_EXPath;
                             }
                             //导出不符合整除数量的文件
                             intFileEndFrameNo = intFileStartFrameNo + filemodNum - 1;
                             dbpath = dbpath + "\\" + (filesNum + 1).ToString() + "-tmp.csv";
-                            f = exTOcsv(dbpath, flagopen, strODUTableName, intFileStartFrameNo.ToString(), intFileEndFrameNo.ToString(), (filesNum + 1).ToString(), _strExportODUHeader, strFileNameDateTime);
+                            blnAllFilesOk &= (f = exTOcsv(dbpath, flagopen, strODUTableName, intFileStartFrameNo.ToString(), intFileEndFrameNo.ToString(), (filesNum + 1).ToString(), _strExportODUHeader, strFileNameDateTime));
                             dbpath = PubParameterUnit.G_EXPath;
                         }
                         else//filemodNum == 0
@@ -300,7 +310,7 @@ namespace BLL
                                 intFileEndFrameNo = intFileStartFrameNo + _intExportRows - 1;
 
                                 dbpath = dbpath + "\\" + (intFileID).ToString() + "-tmp.csv";
-                                f = exTOcsv(dbpath, flagopen, strODUTableName, intFileStartFrameNo.ToString(), intFileEndFrameNo.ToString(), (intFileID).ToString(), _strExportODUHeader, strFileNameDateTime);
+                                blnAllFilesOk &= (f = exTOcsv(dbpath, flagopen, strODUTableName, intFileStartFrameNo.ToString(), intFileEndFrameNo.ToString(), (intFileID).ToString(), _strExportODUHeader, strFileNameDateTime));
                                 intFileStartFrameNo = intFileEndFrameNo + 1;
                                 dbpath = PubParameterUnit.G_EXPath;
                             }
@@ -334,14 +344,14 @@ namespace BLL
                             {
                                 intFileEndFrameNo = intFileStartFrameNo + _intExportRows - 1;
                                 dbpath = dbpath + "\\" + (intFileID).ToString() + "-tmp.csv";
-                                f = exTOcsv(dbpath, flagopen, strIDUTableName, intFileStartFrameNo.ToString(), intFileEndFrameNo.ToString(), (intFileID).ToString(), _strExportIDUHeader, strFileNameDateTime);
+                                blnAllFilesOk &= (f = exTOcsv(dbpath, flagopen, strIDUTableName, intFileStartFrameNo.ToString(), intFileEndFrameNo.ToString(), (intFileID).ToString(), _strExportIDUHeader, strFileNameDateTime));
                                 intFileStartFrameNo = intFileEndFrameNo + 1;
                                 dbpath = PubParameterUnit.G_EXPath;
                             }
                             //导出不符合整除数量的文件
                             intFileEndFrameNo = intFileStartFrameNo + filemodNum - 1;
                             dbpath = dbpath + "\\" + (filesNum + 1).ToString() + "-tmp.csv";
-                            f = exTOcsv(dbpath, flagopen, strIDUTableName, intFileStartFrameNo.ToString(), intFileEndFrameNo.ToString(), (filesNum + 1).ToString(), _strExportIDUHeader, strFileNameDateTime);
+                            blnAllFilesOk &= (f = exTOcsv(dbpath, flagopen, strIDUTableName, intFileStartFrameNo.ToString(), intFileEndFrameNo.ToString(), (filesNum + 1).ToString(), _strExportIDUHeader, strFileNameDateTime));
                             dbpath = PubParameterUnit.G_EXPath;
                         }
                         else//filemodNum == 0
@@ -352,7 +362,7 @@ namespace BLL
                             {
                                 intFileEndFrameNo = intFileStartFrameNo + _intExportRows - 1;
                                 dbpath = dbpath + "\\" + (intFileID).ToString() + "-tmp.csv";
-                                f = exTOcsv(dbpath, flagopen, strIDUTableName, intFileStartFrameNo.ToString(), intFileEndFrameNo.ToString(), (intFileID).ToString(), _strExportIDUHeader, strFileNameDateTime);
+                                blnAllFilesOk &= (f = exTOcsv(dbpath, flagopen, strIDUTableName, intFileStartFrameNo.ToString(), intFileEndFrameNo.ToString(), (intFileID).ToString(), _strExportIDUHeader, strFileNameDateTime));
                                 intFileStartFrameNo = intFileEndFrameNo + 1;
                                 dbpath = PubParameterUnit.G_EXPath;
                             }
@@ -385,14 +395,14 @@ namespace BLL
                             {
                                 intFileEndFrameNo = intFileStartFrameNo + _intExportRows - 1;
                                 dbpath = dbpath + "\\" + (intFileID).ToString() + "-tmp.csv";
-                                f = exTOcsv(dbpath, flagopen, strMSTableName, intFileStartFrameNo.ToString(), intFileEndFrameNo.ToString(), (intFileID).ToString(), _strExportMSHeader, strFileNameDateTime);
+                                blnAllFilesOk &= (f = exTOcsv(dbpath, flagopen, strMSTableName, intFileStartFrameNo.ToString(), intFileEndFrameNo.ToString(), (intFileID).ToString(), _strExportMSHeader, strFileNameDateTime));
                                 intFileStartFrameNo = intFileEndFrameNo + 1;
                                 dbpath = PubParameterUnit.G_EXPath;
                             }
                             //导出不符合整除数量的文件
                             intFileEndFrameNo = intFileStartFrameNo + filemodNum - 1;
                             dbpath = dbpath + "\\" + (filesNum + 1).ToString() + "-tmp.csv";
-                            f = exTOcsv(dbpath, flagopen, strMSTableName, intFileStartFrameNo.ToString(), intFileEndFrameNo.ToString(), (filesNum + 1).ToString(), _strExportMSHeader, strFileNameDateTime);
+                            blnAllFilesOk &= (f = exTOcsv(dbpath, flagopen, strMSTableName, intFileStartFrameNo.ToString(), intFileEndFrameNo.ToString(), (filesNum + 1).ToString(), _strExportMSHeader, strFileNameDateTime));
                             dbpath = PubParameterUnit.G_EXPath;
                         }
                         else//filemodNum == 0
@@ -403,7 +413,7 @@ namespace BLL
                             {
                                 intFileEndFrameNo = intFileStartFrameNo + _intExportRows - 1;
                                 dbpath = dbpath + "\\" + (intFileID).ToString() + "-tmp.csv";
-                                f = exTOcsv(dbpath, flagopen, strMSTableName, intFileStartFrameNo.ToString(), intFileEndFrameNo.ToString(), (intFileID).ToString(), _strExportMSHeader, strFileNameDateTime);
+                                blnAllFilesOk &= (f = exTOcsv(dbpath, flagopen, strMSTableName, intFileStartFrameNo.ToString(), intFileEndFrameNo.ToString(), (intFileID).ToString(), _strExportMSHeader, strFileNameDateTime));
                                 intFileStartFrameNo = intFileEndFrameNo + 1;
                                 dbpath = PubParameterUnit.G_EXPath;
                             }
@@ -456,14 +466,14 @@ namespace BLL
                                 // The extension follows the format chosen by the probe, so
                                 // checkfile and the renamed file use the same provider.
                                 dbpath = dbpath + "\\" + (intFileID).ToString() + "-tmp." + strExpName;
-                                f = exTOexcel(dbpath, flagopen, strODUTableName, intFileStartFrameNo.ToString(), intFileEndFrameNo.ToString(), (intFileID).ToString(), strSqlCreate, strExpName, strFileNameDateTime);
+                                blnAllFilesOk &= (f = exTOexcel(dbpath, flagopen, strODUTableName, intFileStartFrameNo.ToString(), intFileEndFrameNo.ToString(), (intFileID).ToString(), strSqlCreate, strExpName, strFileNameDateTime));
                                 intFileStartFrameNo = intFileEndFrameNo + 1;
                                 dbpath = PubParameterUnit.G_EXPath;
                             }
                             //导出不符合整除数量的文件
                             intFileEndFrameNo = intFileStartFrameNo + filemodNum - 1;
                             dbpath = dbpath + "\\" + (filesNum + 1).ToString() + "-tmp." + strExpName;
-                            f = exTOexcel(dbpath, flagopen, strODUTableName, intFileStartFrameNo.ToString(), intFileEndFrameNo.ToString(), (filesNum + 1).ToString(), strSqlCreate, strExpName, strFileNameDateTime);
+                            blnAllFilesOk &= (f = exTOexcel(dbpath, flagopen, strODUTableName, intFileStartFrameNo.ToString(), intFileEndFrameNo.ToString(), (filesNum + 1).ToString(), strSqlCreate, strExpName, strFileNameDateTime));
                             dbpath = PubParameterUnit.G_EXPath;
                         }
                         else//filemodNum == 0
@@ -475,7 +485,7 @@ namespace BLL
                             {
                                 intFileEndFrameNo = intFileStartFrameNo + _intExportRows - 1;
                                 dbpath = dbpath + "\\" + (intFileID).ToString() + "-tmp." + strExpName;
-                                f = exTOexcel(dbpath, flagopen, strODUTableName, intFileStartFrameNo.ToString(), intFileEndFrameNo.ToString(), (intFileID).ToString(), strSqlCreate, strExpName, strFileNameDateTime);
+                                blnAllFilesOk &= (f = exTOexcel(dbpath, flagopen, strODUTableName, intFileStartFrameNo.ToString(), intFileEndFrameNo.ToString(), (intFileID).ToString(), strSqlCreate, strExpName, strFileNameDateTime));
                                 intFileStartFrameNo = intFileEndFrameNo + 1;
                                 dbpath = PubParameterUnit.G_EXPath;
                             }
@@ -513,14 +523,14 @@ namespace BLL
                             {
                                 intFileEndFrameNo = intFileStartFrameNo + _intExportRows - 1;
                                 dbpath = dbpath + "\\" + (intFileID).ToString() + "-tmp." + strExpName;
-                                f = exTOexcel(dbpath, flagopen, strIDUTableName, intFileStartFrameNo.ToString(), intFileEndFrameNo.ToString(), (intFileID).ToString(), strSqlCreate, strExpName, strFileNameDateTime);
+                                blnAllFilesOk &= (f = exTOexcel(dbpath, flagopen, strIDUTableName, intFileStartFrameNo.ToString(), intFileEndFrameNo.ToString(), (intFileID).ToString(), strSqlCreate, strExpName, strFileNameDateTime));
                                 intFileStartFrameNo = intFileEndFrameNo + 1;
                                 dbpath = PubParameterUnit.G_EXPath;
                             }
                             //导出不符合整除数量的文件
                             intFileEndFrameNo = intFileStartFrameNo + filemodNum - 1;
                             dbpath = dbpath + "\\" + (filesNum + 1).ToString() + "-tmp." + strExpName;
-                            f = exTOexcel(dbpath, flagopen, strIDUTableName, intFileStartFrameNo.ToString(), intFileEndFrameNo.ToString(), (filesNum + 1).ToString(), strSqlCreate, strExpName, strFileNameDateTime);
+                            blnAllFilesOk &= (f = exTOexcel(dbpath, flagopen, strIDUTableName, intFileStartFrameNo.ToString(), intFileEndFrameNo.ToString(), (filesNum + 1).ToString(), strSqlCreate, strExpName, strFileNameDateTime));
                             dbpath = PubParameterUnit.G_EXPath;
                         }
                         else//filemodNum == 0
@@ -532,7 +542,7 @@ namespace BLL
                             {
                                 intFileEndFrameNo = intFileStartFrameNo + _intExportRows - 1;
                                 dbpath = dbpath + "\\" + (intFileID).ToString() + "-tmp." + strExpName;
-                                f = exTOexcel(dbpath, flagopen, strIDUTableName, intFileStartFrameNo.ToString(), intFileEndFrameNo.ToString(), (intFileID).ToString(), strSqlCreate, strExpName, strFileNameDateTime);
+                                blnAllFilesOk &= (f = exTOexcel(dbpath, flagopen, strIDUTableName, intFileStartFrameNo.ToString(), intFileEndFrameNo.ToString(), (intFileID).ToString(), strSqlCreate, strExpName, strFileNameDateTime));
                                 intFileStartFrameNo = intFileEndFrameNo + 1;
                                 dbpath = PubParameterUnit.G_EXPath;
                             }
@@ -566,14 +576,14 @@ namespace BLL
                             {
                                 intFileEndFrameNo = intFileStartFrameNo + _intExportRows - 1;
                                 dbpath = dbpath + "\\" + (intFileID).ToString() + "-tmp." + strExpName;
-                                f = exTOexcel(dbpath, flagopen, strMSTableName, intFileStartFrameNo.ToString(), intFileEndFrameNo.ToString(), (intFileID).ToString(), strSqlCreate, strExpName, strFileNameDateTime);
+                                blnAllFilesOk &= (f = exTOexcel(dbpath, flagopen, strMSTableName, intFileStartFrameNo.ToString(), intFileEndFrameNo.ToString(), (intFileID).ToString(), strSqlCreate, strExpName, strFileNameDateTime));
                                 intFileStartFrameNo = intFileEndFrameNo + 1;
                                 dbpath = PubParameterUnit.G_EXPath;
                             }
                             //导出不符合整除数量的文件
                             intFileEndFrameNo = intFileStartFrameNo + filemodNum - 1;
                             dbpath = dbpath + "\\" + (filesNum + 1).ToString() + "-tmp." + strExpName;
-                            f = exTOexcel(dbpath, flagopen, strMSTableName, intFileStartFrameNo.ToString(), intFileEndFrameNo.ToString(), (filesNum + 1).ToString(), strSqlCreate, strExpName, strFileNameDateTime);
+                            blnAllFilesOk &= (f = exTOexcel(dbpath, flagopen, strMSTableName, intFileStartFrameNo.ToString(), intFileEndFrameNo.ToString(), (filesNum + 1).ToString(), strSqlCreate, strExpName, strFileNameDateTime));
                             dbpath = PubParameterUnit.G_EXPath;
                         }
                         else//filemodNum == 0
@@ -584,7 +594,7 @@ namespace BLL
                             {
                                 intFileEndFrameNo = intFileStartFrameNo + _intExportRows - 1;
                                 dbpath = dbpath + "\\" + (intFileID).ToString() + "-tmp." + strExpName;
-                                f = exTOexcel(dbpath, flagopen, strMSTableName, intFileStartFrameNo.ToString(), intFileEndFrameNo.ToString(), (intFileID).ToString(), strSqlCreate, strExpName, strFileNameDateTime);
+                                blnAllFilesOk &= (f = exTOexcel(dbpath, flagopen, strMSTableName, intFileStartFrameNo.ToString(), intFileEndFrameNo.ToString(), (intFileID).ToString(), strSqlCreate, strExpName, strFileNameDateTime));
                                 intFileStartFrameNo = intFileEndFrameNo + 1;
                                 dbpath = PubParameterUnit.G_EXPath;
                             }
@@ -595,8 +605,8 @@ namespace BLL
 
                     }
                 }
-                // Decided only by the last exTOcsv or exTOexcel call.
-                if (!f)
+                // Decided by every exTOcsv or exTOexcel call.
+                if (!f || !blnAllFilesOk)
                     retinfo = "false";
                 else
                     retinfo = "true";//导出产生的数据库临时文件在Frmmain中删除
@@ -1045,7 +1055,7 @@ namespace BLL
             // accepted here.
             if (Convert.ToInt32(sfid) < 200)
             {
-                if (PubParameterUnit.G_EXformatCSV == "csv")
+                if (PubParameterUnit.G_EXformatCSV == "csv" && string.IsNullOrEmpty(strExpName))
                 {
                     using (FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read))
                     {
@@ -1089,7 +1099,7 @@ namespace BLL
                 }
                 // Excel check: reopen the workbook with the provider that wrote it, then compare
                 // the column count of the first row and count(*) of the sheet.
-                if (PubParameterUnit.G_EXformatEXCEL == "excel")
+                if (PubParameterUnit.G_EXformatEXCEL == "excel" && !string.IsNullOrEmpty(strExpName))
                 {
                     string strConn="";
                     // xlsx uses ACE; anything else uses Jet with Excel 8.0 (xls).
@@ -1173,9 +1183,9 @@ namespace BLL
             //计算导出文件个数及余数
             if (Convert.ToInt32(id1) - Convert.ToInt32(id) > 0)
             {
-                // Number of full files, taken from the FrameNo span without its + 1. Example with
-                // min 1, max 25000 and 10000 rows per file: 24999 / 10000 = 2.
-                filesNum = (Convert.ToInt32(id1) - Convert.ToInt32(id)) / _intExportRows;
+                // Number of full files, taken from the inclusive FrameNo count. Example with
+                // min 1, max 25000 and 10000 rows per file: 25000 / 10000 = 2.
+                filesNum = (Convert.ToInt32(id1) - Convert.ToInt32(id) + 1) / _intExportRows;
                 // Records left for the last file, taken from the inclusive count. Example: 25000 %
                 // 10000 = 5000.
                 filemodNum = (Convert.ToInt32(id1) - Convert.ToInt32(id) + 1) % _intExportRows;
@@ -1404,10 +1414,12 @@ namespace BLL
                 dataTable = DBMethod.QueryRec(strSqlQueryCheck);
                 checkrows[Convert.ToInt32(fid) - 1] = int.Parse(dataTable.Rows[0]["row_count"].ToString());
 
-                // Empty range: min(id) is NULL, the string is "", and int.Parse throws out of this
-                // method.
-                int intMinID = int.Parse(dataTable.Rows[0]["min_id"].ToString());
-                int intMaxID = int.Parse(dataTable.Rows[0]["max_id"].ToString());
+                // Empty range: min(id) is NULL and the string is "", so no rows are read and only
+                // the header is written.
+                int intMinID;
+                int intMaxID = -1;
+                if (int.TryParse(dataTable.Rows[0]["min_id"].ToString(), out intMinID))
+                    intMaxID = int.Parse(dataTable.Rows[0]["max_id"].ToString());
                 StringBuilder strinb1 = new StringBuilder();
                 StringBuilder strinb = new StringBuilder();
                 try
