@@ -209,14 +209,20 @@ namespace BLL
         public void exportFileDele(string flagopen, Dictionary<string, DataTable> dtr, string str, string path, string tn)
         {
 
-            // Each table is replaced only when its key is present. A key missing from this call
-            // leaves the table from an earlier export in place, and that table is exported again.
+            // Each table is replaced when its key is present. A key missing from this call clears
+            // that table, so nothing from an earlier export is exported again.
             if (dtr.FirstOrDefault(p => p.Key == ("outdoor")).Key != null)
                 dt = dtr["outdoor"];
+            else
+                dt = null;
             if (dtr.FirstOrDefault(p => p.Key == ("system")).Key != null)
                 dtSystem = dtr["system"];
+            else
+                dtSystem = null;
             if (dtr.FirstOrDefault(p => p.Key == ("ms")).Key != null)
                 dtMS = dtr["ms"];
+            else
+                dtMS = null;
             // This field holds the format choice, "csv" or "excel", despite its name. Any other
             // value exports nothing, and the callback then shows no message.
             G_EXformatCSV = str;
@@ -240,10 +246,17 @@ namespace BLL
             //获取线程中返回值
             ExfDele dele2 = (ExfDele)((System.Runtime.Remoting.Messaging.AsyncResult)result).AsyncDelegate;
             //获取线程中返回值
-            string str = dele2.EndInvoke(result);
-            // EndInvoke rethrows any exception raised inside exportFileMain. That exception
-            // escapes this callback, so the "4005" branch is reached only if the result is null,
-            // which exportFileMain never returns.
+            string str;
+            try
+            {
+                str = dele2.EndInvoke(result);
+            }
+            catch (Exception)
+            {
+                str = null;
+            }
+            // EndInvoke rethrows any exception raised inside exportFileMain. That exception is
+            // caught above and leaves the result null, so the "4005" branch reports it.
             if (str != null)//导出成功标志
             {
                 // The result is bool.ToString(), which gives "True" or "False", so the comparison
@@ -283,10 +296,11 @@ namespace BLL
         {
             //导出成功标志
             string resdle = null;
-            // flagsuccess reflects only the last file written. An earlier failure followed by a
-            // later success still reports success overall.
+            // flagsuccess reflects only the last file written. flagfail records any earlier Excel
+            // failure, so a later success does not hide it.
             string filen = G_EXPath;
             bool flagsuccess = false;
+            bool flagfail = false;
             // The timestamp has second resolution. Two exports within the same second hit the same
             // names, and the existing-file check in the writers then applies.
             string fileName = DateTime.Now.ToString("yyyy-MM-dd-HHmmss");
@@ -317,19 +331,22 @@ namespace BLL
 
                     filen = G_EXPath + @"\OutDoor" + fileName + ".xls";
                     flagsuccess = exTOexcel(filen, flagopen, dt, "OutDoor");
+                    flagfail = flagfail || !flagsuccess;
                 }
                 if (dtSystem != null && dtSystem.Rows.Count > 0)
                 {
                     filen = G_EXPath + @"\System" + fileName + ".xls";
                     flagsuccess = exTOexcel(filen, flagopen, dtSystem, "System");
+                    flagfail = flagfail || !flagsuccess;
                 }
                 if (dtMS != null && dtMS.Rows.Count > 0)
                 {
                     filen = G_EXPath + @"\ms" + fileName + ".xls";
                     flagsuccess = exTOexcel(filen, flagopen, dtMS, "ms");
+                    flagfail = flagfail || !flagsuccess;
                 }
             }
-            resdle = flagsuccess.ToString();
+            resdle = (flagsuccess && !flagfail).ToString();
             return resdle;
         }
         /// <summary>
