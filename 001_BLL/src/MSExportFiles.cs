@@ -51,7 +51,16 @@ namespace BLL
             // EndInvoke must be called on the delegate that started the call; it returns
             // exportFileMain's string or rethrows any exception thrown there.
             ExfDele df = (ExfDele)((System.Runtime.Remoting.Messaging.AsyncResult)result).AsyncDelegate;
-            string iResult = df.EndInvoke(result);
+            string iResult;
+            try
+            {
+                iResult = df.EndInvoke(result);
+            }
+            catch (Exception ex)
+            {
+                Logs.LogInfo("导出异常.", ex);
+                iResult = "false";
+            }
             // A null result means neither format flag matched in exportFileMain, so nothing was
             // exported.
             if (iResult == null)
@@ -111,7 +120,7 @@ namespace BLL
             if (PubParameterUnit.G_EXformatEXCEL == "excel")//判断是否为excel格式
             {
                 Logs.LogInfo("--------------------------------------导出excel开始");
-                pathurl += "\\" + time + ".xls";
+                pathurl = PubParameterUnit.G_EXPath + "\\" + time + ".xls";
                 a = (exTOexcel(pathurl)).ToString().ToLower();
             }
             return a;
