@@ -79,8 +79,8 @@ namespace BLL
                     if (_threadDiagnosis.IsAlive)
                     {
                         // The abort lands wherever the thread happens to be, including inside the
-                        // pause handshake. In that case G_boolDiagnosisRequestPause may be left
-                        // set.
+                        // pause handshake. In that case G_boolDiagnosisRequestPause is cleared by
+                        // the finally block around the handshake.
                         _threadDiagnosis.Abort();
                     }
                 }
@@ -123,22 +123,29 @@ namespace BLL
 
                 // 清除队列中的命令
                 PubParameterUnit.G_boolDiagnosisRequestPause = true;
-                while (!PubParameterUnit.G_boolDiagnosisRequestPauseSuccess)
-                {
-                    Thread.Sleep(100);
-                }
-
                 byte[] bytReceiveData = new byte[20];
-                // The result is not checked. Success is judged only by looking for 0xDE in the
-                // reply buffer.
-                bool boolSend = clsPortFilter.funReceiveDataByFault(bytSendData, bytReceiveData, 20);
+                bool boolSend;
+                try
+                {
+                    while (!PubParameterUnit.G_boolDiagnosisRequestPauseSuccess)
+                    {
+                        Thread.Sleep(100);
+                    }
 
-                // 恢复刷新请求
-                PubParameterUnit.G_boolDiagnosisRequestPause = false;
-                PubParameterUnit.G_boolDiagnosisRequestPauseSuccess = false;
+                    // The result is not checked. Success is judged only by looking for 0xDE in the
+                    // reply buffer.
+                    boolSend = clsPortFilter.funReceiveDataByFault(bytSendData, bytReceiveData, 20);
+                }
+                finally
+                {
+                    // 恢复刷新请求
+                    PubParameterUnit.G_boolDiagnosisRequestPause = false;
+                    PubParameterUnit.G_boolDiagnosisRequestPauseSuccess = false;
+                }
 
                 // Any 0xDE byte anywhere in the 20-byte reply counts as entering test mode, not
                 // just the byte in the command position.
+                m_StartDiagnosisFlag = false;
                 foreach (byte item in bytReceiveData)
                 {
                     if (item == 0xDE)
