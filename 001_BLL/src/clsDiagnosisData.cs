@@ -363,6 +363,7 @@ namespace BLL
                 }
                 subInsertDiagnosisResultRow("9", "JYXS", fltValue.ToString("0.0"), "-", "≥0.7", "＜0.3", "");
                 //平均内机SH
+                fltValue = funGetDiagnosisPropertyAvg("InAverage");
                 subInsertDiagnosisResultRow("10", "内机SH平均", fltValue.ToString("0.0"), "℃", "-", "≥10", "");
                 #endregion
                 // Calling this again without clearing tableDiagnosisResult appends ten more rows.
