@@ -487,7 +487,7 @@ namespace BLL {
                         if (clsMonitor.m_intSystemModel == 2) {
                             rbSystem = new FaultSystemRBEntity {
                                 GroupNo = byteSystem[0].ToString(),
-                                DateTime = dtTime.ToLongTimeString(),
+                                DateTime = dtTime.ToString("yyyy-MM-dd HH:mm:ss"),
                                 Address = byteSystem[2].ToString(),
                                 Defrosting = funGetByteBit(byteSystem[11], 4).ToString(),
                                 IDUQty = byteSystem[0x17].ToString(),
@@ -622,6 +622,7 @@ namespace BLL {
                             // The solenoid table is keyed on whether defrost or oil return is
                             // active in the system frame of the same record.
                             int intETS = ((rhsSystem.Defrosting == "1") || (rhsSystem.OilReturn == "1")) ? 1 : 0;
+                            rhsOutDoor.TotalTon = clsHPToTon.funGetTonProperty(byteODU[0x18], E_SystemModel.RHS.ToString()).ToString();
                             string strSVModel = "";
                             // Modes 2, 4 and 5 look up the model_c column. Higher modes look up
                             // model_e. Modes 0 and 1 skip the lookup, leaving strSVModel empty.
@@ -1076,7 +1077,7 @@ namespace BLL {
         private static string funGetFaultCode(int intFaultValue) {
             string strFaultCode = "";
             string strLetters = "E,C,F,H,P,L,U";
-            string strDigits = "0,1,2,3,4,5,6,7,8,9,A,B,C,E,F,F,H,L,P,U";
+            string strDigits = "0,1,2,3,4,5,6,7,8,9,A,B,C,D,E,F,H,L,P,U";
             // Negative values get past this test and leave the result empty, because the group
             // index falls below zero.
             if ((intFaultValue > 140) || (intFaultValue == 0)) {
