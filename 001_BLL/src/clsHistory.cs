@@ -119,7 +119,15 @@ namespace BLL
             // The delegate is recovered from the AsyncResult so that EndInvoke can be called.
             // EndInvoke rethrows any exception that escaped ImDB.
             ImdbDele dele = (ImdbDele)((AsyncResult)result).AsyncDelegate;
-            bool intRecordsAffected = dele.EndInvoke(result);
+            bool intRecordsAffected = false;
+            try
+            {
+                intRecordsAffected = dele.EndInvoke(result);
+            }
+            catch (Exception exception)
+            {
+                LogUnit.Logs.LogInfo("3802", exception);
+            }
 
             // The callback runs on the worker thread, not the UI thread. The UI is reached only
             // through the PublicAPI and PubMethodUnit calls.
@@ -422,13 +430,12 @@ namespace BLL
                     }
                     i++;
                 }
-                // m_dicSystemAddress is static and Dictionary.Add throws on an existing key. A
-                // second call in the same process therefore lands in the catch below and returns
-                // false, while G_dicSystemAddress keeps the earlier lists.
-                m_dicSystemAddress.Add("SYSTEM", listSys);
-                m_dicSystemAddress.Add("ODU", listODU);
-                m_dicSystemAddress.Add("IDU", listIDU);
-                m_dicSystemAddress.Add("MS", listMS);
+                // m_dicSystemAddress is static, so each call replaces the lists stored under the
+                // four keys with the ones just built.
+                m_dicSystemAddress["SYSTEM"] = listSys;
+                m_dicSystemAddress["ODU"] = listODU;
+                m_dicSystemAddress["IDU"] = listIDU;
+                m_dicSystemAddress["MS"] = listMS;
                 PubParameterUnit.G_dicSystemAddress = m_dicSystemAddress;
                 iResult = true;
             }
