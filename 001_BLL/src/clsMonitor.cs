@@ -507,6 +507,8 @@ namespace BLL
                 m_dicSystemAddress.Clear();
                 m_listODUAddress.Clear();
                 m_listIDUAddress.Clear();
+                m_listMSAddress.Clear();
+                m_intHaveMS = 0;
 
                 int intIDUNums = 0;//室内机数量
                 bool boolIsLast = false;//是否是最后一个MS系列的空调柜机
@@ -1259,8 +1261,8 @@ namespace BLL
                         // The high-pressure bytes are tenths and the low-pressure bytes
                         // hundredths. For example, 25 gives "2.5" and 85 gives "0.85".
                         seSystemEntity.HPS1 = Math.Round(bytReceive[17] / 10.0, 2).ToString();
-                        seSystemEntity.LPS1 = Math.Round(bytReceive[18] / 10.0, 2).ToString();
-                        seSystemEntity.HPS2 = Math.Round(bytReceive[19] / 100.0, 2).ToString();
+                        seSystemEntity.LPS1 = Math.Round(bytReceive[18] / 100.0, 2).ToString();
+                        seSystemEntity.HPS2 = Math.Round(bytReceive[19] / 10.0, 2).ToString();
                         seSystemEntity.LPS2 = Math.Round(bytReceive[20] / 100.0, 2).ToString();
                         seSystemEntity.T4 = funGetTempByType(funGetTempM2A50(bytReceive[21])).ToString();
 
@@ -1613,9 +1615,8 @@ namespace BLL
                             odeODU.HRHE = intHrhe1.ToString();
                             #endregion 完成
                             #region 故障码 ODUHave,ONOFF,Fsta,FP
-                            // The lookup runs only when dicTOUO holds at least intAddress + 1
-                            // entries.
-                            if (dicTOUO.Count >= (intAddress + 1))
+                            // The lookup runs only when dicTOUO holds an entry for intAddress.
+                            if (dicTOUO.ContainsKey(intAddress))
                             {
                                 structToODU sODU = dicTOUO[intAddress];
                                 odeODU.ODUHave = sODU.intODUHave.ToString();
@@ -2154,9 +2155,9 @@ namespace BLL
             try
             {
 
-                // Sends the most recently queued statement. Success dequeues one item, resets the
+                // Sends the oldest queued statement. Success dequeues one item, resets the
                 // failure count and counts the send.
-                string strDBData = PubMethodUnit.queueDBData.ElementAtOrDefault(PubMethodUnit.queueDBData.Count - 1).ToString();
+                string strDBData = PubMethodUnit.queueDBData.ElementAtOrDefault(0).ToString();
                 int intReturn = PublicAPI.SendMessage(E_SendMessage.Execute, strDBData.ToString());
                 if (intReturn != 0)
                 {
@@ -2209,6 +2210,7 @@ namespace BLL
         }
         private static void subOperateRealize()
         {
+            bool boolQueueDone = false;
             try
             {
                 // Each queued command is read with Peek and removed with Dequeue only after all
@@ -2223,7 +2225,11 @@ namespace BLL
                     // Mode, OFF, Speed and Temperature changes are merged into one C3 frame per
                     // address. Fields not in the command are sent as 0.
                     int intChangeValueNum = 0;//	"ON","OFF"，"RunMode","FanSpeed","Temperature与不确定用户修改几项一次发多条数据有关
-                    structOperatePar sOperatePar = m_queueOperateData.Peek();
+                    structOperatePar sOperatePar;
+                    lock (queueOperateObj)
+                    {
+                        sOperatePar = m_queueOperateData.Peek();
+                    }
                     // strAddress is a comma-separated list of decimal bus addresses; each one gets
                     // its own frame.
                     string[] strAddressAry = sOperatePar.strAddress.Split(',');
@@ -2345,11 +2351,20 @@ namespace BLL
                                 Thread.Sleep(intDelayTime);
                         }
                     }
-                    m_queueOperateData.Dequeue();
+                    lock (queueOperateObj)
+                    {
+                        m_queueOperateData.Dequeue();
+                    }
                 }
-                // The flag is cleared only after the whole queue is drained, including the catch
-                // path for the UI calls.
-                m_boolHaveOperate = false;
+                // The flag is cleared only when the queue is found empty under the lock.
+                lock (queueOperateObj)
+                {
+                    if (m_queueOperateData.Count == 0)
+                    {
+                        m_boolHaveOperate = false;
+                    }
+                }
+                boolQueueDone = true;
 
                 PublicAPI.SystemSelectAllEnabled();
                 PublicAPI.SystemSendCloseFrm();
@@ -2357,6 +2372,20 @@ namespace BLL
             catch (Exception ex)
             {
                 Logs.LogInfo("发送控制命令错误！", ex);
+                if (!boolQueueDone)
+                {
+                    lock (queueOperateObj)
+                    {
+                        if (m_queueOperateData.Count > 0)
+                        {
+                            m_queueOperateData.Dequeue();
+                        }
+                        if (m_queueOperateData.Count == 0)
+                        {
+                            m_boolHaveOperate = false;
+                        }
+                    }
+                }
 
                 PublicAPI.SystemSelectAllEnabled();
                 PublicAPI.SystemSendCloseFrm();
@@ -3328,7 +3357,7 @@ namespace BLL
                             "','" + odeEntity.CF2 + "','" + odeEntity.CF3 +
                             "','" + strLabilityLosts + "','" + odeEntity.Ele1 +
                             "','" + odeEntity.Ele2 + "','" + odeEntity.Ele3 +
-                            "','" + odeEntity.CRANK1 + "','" + odeEntity.CRANK1 +
+                            "','" + odeEntity.CRANK1 + "','" + odeEntity.CRANK2 +
                             "','" + strHeat + "','" + odeEntity.HRHE +
                             "','" + odeEntity.WSG1 + "','" + odeEntity.WSG2 +
                             "','" + PubMethodUnit.TemperatureConversion(PubParameterUnit.G_TemperatureType, Convert.ToDouble(odeEntity.TC)).ToString() +
@@ -3361,7 +3390,7 @@ namespace BLL
                             "','" + odeEntity.CF2 +
                             "','" + odeEntity.Ele1 +
                             "','" + odeEntity.Ele2 +
-                            "','" + odeEntity.CRANK1 + "','" + odeEntity.CRANK1 +
+                            "','" + odeEntity.CRANK1 + "','" + odeEntity.CRANK2 +
                             "','" + odeEntity.WSG1 + "','" + odeEntity.WSG2 +
                             "','" + PubMethodUnit.TemperatureConversion(PubParameterUnit.G_TemperatureType, Convert.ToDouble(odeEntity.TC)).ToString() +
                             "','" + PubMethodUnit.TemperatureConversion(PubParameterUnit.G_TemperatureType, Convert.ToDouble(odeEntity.TE)).ToString() +
