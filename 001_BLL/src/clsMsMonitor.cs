@@ -134,6 +134,8 @@ namespace BLL
                 {
                     if (!clsPortFilter.funCheckOpenPortByMS())
                     {
+                        timer.Stop();
+                        timertickCount = 0;
                         string strErrorMessage = LanguageUnit.GetLanguageErrorMessage("2002");
                         PubMethodUnit.ShowMessageBox(E_MessageBox.Prompt,strErrorMessage);
                         return;
