@@ -452,7 +452,7 @@ namespace BLL
                     }
                 }
 
-                return true;
+                return !boolNoReceive;
 
 
 
@@ -561,7 +561,7 @@ namespace BLL
                     }
                 }
 
-                return true;
+                return !boolNoReceive;
 
 
 
