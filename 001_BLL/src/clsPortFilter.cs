@@ -235,6 +235,7 @@ namespace BLL
                 {
                     m_byteReceiveData = byteReceiveData;
 
+                    PubParameterUnit.G_boolPortLock = false;
                     return true;
                 }
                 else
