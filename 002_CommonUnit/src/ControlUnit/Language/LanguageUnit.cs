@@ -433,9 +433,9 @@ namespace CommonUnit.ControlUnit.Language
                             Logs.LogInfo("设置冷媒循环自定义控件多语言错误", ex);
                         }
                         SetSubLanguageValue(control.Controls, table, form);
-                        // Returning here ends the loop over the remaining sibling controls, so
-                        // controls after a RefriCycleW in the same collection are not translated.
-                        return;
+                        // Moving on to the next sibling here skips the remaining handling for
+                        // this RefriCycleW.
+                        continue;
 
                     }
                     #endregion
@@ -463,9 +463,9 @@ namespace CommonUnit.ControlUnit.Language
                         {
                             Logs.LogInfo("设置冷媒循环自定义控件多语言错误", ex);
                         }
-                        // Returning here stops translation of later siblings, and the children of
-                        // this control are not walked either.
-                        return;
+                        // Moving on to the next sibling here skips the remaining handling, and the
+                        // children of this control are not walked.
+                        continue;
                     }
                     #endregion
 
@@ -494,9 +494,9 @@ namespace CommonUnit.ControlUnit.Language
 
 
                         SetSubLanguageValue(control.Controls, table, form);
-                        // As with RefriCycleW, returning here skips every sibling that follows
-                        // this control.
-                        return;
+                        // As with RefriCycleW, the remaining handling for this control is
+                        // skipped.
+                        continue;
                     }
                     #endregion
 
@@ -792,7 +792,7 @@ namespace CommonUnit.ControlUnit.Language
                     {
 
                         if (control.Name.Equals("unitCB") || control.Name.Equals("languageCB"))
-                            return;
+                            continue;
                         control.Text = (string)G_XML_HH[control.Name.ToLower()];
                         if (control.Name == "DiagnosisTtimeLbl")
                         {
@@ -1026,9 +1026,9 @@ namespace CommonUnit.ControlUnit.Language
         #region
         private static void SetSubMenuLanguageValue(ToolStripMenuItem item, Hashtable table)
         {
-            // Casting every drop-down item to ToolStripMenuItem throws when a separator or other
-            // item type is present.
-            foreach (ToolStripMenuItem toolItem in item.DropDownItems)
+            // Only ToolStripMenuItem entries are translated; separators and other item types are
+            // skipped.
+            foreach (ToolStripMenuItem toolItem in item.DropDownItems.OfType<ToolStripMenuItem>())
             {
                 if (table.Contains(toolItem.Name.ToLower()))
                     toolItem.Text = (string)table[toolItem.Name.ToLower()];
