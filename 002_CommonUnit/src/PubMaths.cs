@@ -335,7 +335,8 @@ namespace CommonUnit
             try
             {
                 //压力值要跟修正温度前的压力值进行比较
-                if (int.Parse(PubParameterUnit.G_SystemConfig.CUnit) != 0)
+                if (PubParameterUnit.G_SystemConfig.CUnit != null
+                    && int.Parse(PubParameterUnit.G_SystemConfig.CUnit) != 0)
                 {
                     // In non-Celsius mode, the reading is divided by 145 before it is compared
                     // with the limits.
@@ -365,7 +366,8 @@ namespace CommonUnit
         {
             try
             {
-                if (int.Parse(PubParameterUnit.G_SystemConfig.CUnit) != 0)
+                if (PubParameterUnit.G_SystemConfig.CUnit != null
+                    && int.Parse(PubParameterUnit.G_SystemConfig.CUnit) != 0)
                 {
                     // The reading is converted to Celsius before comparison, so MinTemp and
                     // MaxTemp are taken to be Celsius.
