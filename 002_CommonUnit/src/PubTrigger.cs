@@ -310,7 +310,7 @@ namespace CommonUnit
             TableDataSearch.Rows.Add(funGetDataRow(TableDataSearch, "ODU/OnOff", "ONOFF", "0", ""));
             TableDataSearch.Rows.Add(funGetDataRow(TableDataSearch, "ODU/Fault code", "FP", "0", ""));
             TableDataSearch.Rows.Add(funGetDataRow(TableDataSearch, "ODU/Run Model", "ODURunModel", "0", ""));
-            TableDataSearch.Rows.Add(funGetDataRow(TableDataSearch, "ODU/SilentNight", "NUS", "0", ""));
+            TableDataSearch.Rows.Add(funGetDataRow(TableDataSearch, "ODU/SilentNight", "NMS", "0", ""));
 
             TableDataSearch.Rows.Add(funGetDataRow(TableDataSearch, "ODU/T4", "OET", "0", "T"));
             TableDataSearch.Rows.Add(funGetDataRow(TableDataSearch, "ODU/HP", "HP", "0", "P"));
