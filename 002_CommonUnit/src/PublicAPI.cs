@@ -142,7 +142,7 @@ namespace CommonUnit
         //关闭数据库运行进程
         public static void CloseDBApp()
         {
-            if (process != null)
+            if (process != null && !process.HasExited)
             {
                 // Kill ends the process at once, without a normal shutdown.
                 process.Kill();
