@@ -861,12 +861,11 @@ namespace DAL
             if (!string.IsNullOrEmpty(StrSqlInsert))
             {
                 SQLiteConnectionStringBuilder sconn = new SQLiteConnectionStringBuilder();
-                // InsertRec builds its connection from G_DBName alone, the file name without the
-                // folder, so the file is resolved from that name and not from the full path used
-                // in CreateDBFile. It also overwrites the static G_DBConnStr, which CreateTable
+                // InsertRec builds its connection from G_DBConnStr, the full path set in
+                // CreateDBFile. It also overwrites the static G_DBConnStr, which CreateTable
                 // reads, so calling CreateTable after InsertRec connects through this rebuilt
                 // string.
-                sconn.DataSource = G_DBName;
+                sconn.ConnectionString = G_DBConnStr;
                 G_DBConnStr = sconn.ToString();
                 SQLiteTransaction tran = null;
                 try
