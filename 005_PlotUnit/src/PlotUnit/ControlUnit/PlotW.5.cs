@@ -296,7 +296,7 @@ namespace PlotUnit.ControlUnit
                                 {
                                     dgvValue[12, i + 1].Value = maximum;
                                     dgvValue[14, i + 1].Value = minimum;
-                                    dgvValue[16, i + 1].Value = (int)average / lngMS;
+                                    dgvValue[16, i + 1].Value = average / lngMS;
                                 }
                             }
                         }
