@@ -608,8 +608,9 @@ namespace PlotUnit.ControlUnit
                             {
                                 hasSeries = true;
                                 //当是y轴设置变化时
-                                if (plot1.Channels[i].YAxisName != plot1.YAxes[ChartShowData.YAxis - 1].Name)
-                                    plot1.Channels[i].YAxisName = plot1.YAxes[ChartShowData.YAxis - 1].Name;
+                                int yAxisIndex = (ChartShowData.YAxis >= 1 && ChartShowData.YAxis <= 6) ? ChartShowData.YAxis - 1 : 0;
+                                if (plot1.Channels[i].YAxisName != plot1.YAxes[yAxisIndex].Name)
+                                    plot1.Channels[i].YAxisName = plot1.YAxes[yAxisIndex].Name;
                                 //是否显示
                                 if (plot1.Channels[i].YAxis.Visible)
                                     plot1.Channels[i].Visible = ChartShowData.ShowFlag;
@@ -747,8 +748,9 @@ namespace PlotUnit.ControlUnit
                             {
                                 hasSeries = true;
                                 //当是y轴设置变化时
-                                if (plot1.Channels[i].YAxisName != plot1.YAxes[chartShowData.YAxis - 1].Name)
-                                    plot1.Channels[i].YAxisName = plot1.YAxes[chartShowData.YAxis - 1].Name;
+                                int yAxisIndex = (chartShowData.YAxis >= 1 && chartShowData.YAxis <= 6) ? chartShowData.YAxis - 1 : 0;
+                                if (plot1.Channels[i].YAxisName != plot1.YAxes[yAxisIndex].Name)
+                                    plot1.Channels[i].YAxisName = plot1.YAxes[yAxisIndex].Name;
                                 //是否显示
                                 if (plot1.Channels[i].YAxis.Visible)
                                     plot1.Channels[i].Visible = chartShowData.ShowFlag;
