@@ -1834,16 +1834,16 @@ namespace UI
             {
                 foreach (Form f in this.MdiChildren)
                 {
-                    if (f.Name != frmName)
+                    if (f.Name == frmName)
                     {
                         f.Activate();
                         break;
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception er)
             {
-
+                Logs.LogInfo("切换子界面异常", er);
             }
         }
         #endregion
