@@ -145,7 +145,7 @@ namespace UI
                                                + "         then (CAST(a.T1 as int) + " + const64ZRSJYXS + ") "
                                                + "          else (CAST(b.Tc as int) - " + GZWD3 + ") "
                                                + "          end) - CAST(a.T1 as int)) <> 0  "
-                                               + " and ((case "
+                                               + " and 1.0 * ((case "
                                                + "          when (CAST(a.T1 as int) + " + const64ZRSJYXS + ") > (CAST(b.Tc as int) - " + GZWD3 + ") "
                                                + "         then (CAST(a.T1 as int) + " + const64ZRSJYXS + ") "
                                                + "          else (CAST(b.Tc as int) - " + GZWD3 + ") "
