@@ -39,23 +39,24 @@ namespace UI.MonitorFolder
                 savePath = sfile.SelectedPath;
             }
 
-            // Only tables whose box is ticked stay in dtExport; the keys "outdoor", "system" and
+            // Only tables whose box is ticked are exported; the keys "outdoor", "system" and
             // "ms" must match the keys the dictionary was filled with.
+            Dictionary<string, DataTable> dtSelected = new Dictionary<string, DataTable>(dtExport);
             if (exportOutDoor == false)
-                dtExport.Remove("outdoor");
+                dtSelected.Remove("outdoor");
             if (exportSystem == false)
-                dtExport.Remove("system");
+                dtSelected.Remove("system");
             if (exportMS == false)
-                dtExport.Remove("ms");
+                dtSelected.Remove("ms");
             // With nothing ticked, error 3001 is shown and the dialog stays open.
-            if (dtExport.Count==0)
+            if (dtSelected.Count==0)
             {
                 PubMethodUnit.ShowMessageBox(E_MessageBox.Error, LanguageUnit.GetLanguageErrorMessage("3001"));
                 return;
             }
 
             ExportServer exportser = new ExportServer();
-            exportser.exportFileDele("", dtExport, exporttype, savePath,"");
+            exportser.exportFileDele("", dtSelected, exporttype, savePath,"");
             this.Close();
         }
 
