@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -34,6 +35,10 @@ namespace UnitTests
                 Assert.True(MonitorSession.Pump(() => Count("ExportIDU_Table") >= 3 * 96, 60000), "no frames recorded");
             }
             // The loop is stopped: the recorded file is complete.
+            // the second sensors' pressures as the system frame gives them: low in hundredths, high in tenths of MPa
+            DataRow pressures = DBMethod.QueryRec("select LPS1, HPS2 from RefrigerantSystem_Table limit 1").Rows[0];
+            Assert.Equal("0.8", pressures["LPS1"]);
+            Assert.Equal("2.5", pressures["HPS2"]);
             Dictionary<string, int> rows = new Dictionary<string, int>();
             foreach (string table in new[] { "ExportRHSODU_Table", "ExportIDU_Table", "ExportMS_Table" })
                 rows[table] = Count(table);
@@ -64,6 +69,42 @@ namespace UnitTests
                 Assert.StartsWith("ID,FrameNo,mDateTime,RefSys_Address,Address,", lines[0]);
             }
             Assert.Empty(Directory.GetFiles(folder, "*-tmp.csv"));
+        }
+
+        /// <summary>
+        /// ExportFiles on ODU frames 1..10000, exactly one file's rows: the span divides evenly,
+        /// and the one full file holds every frame.
+        /// </summary>
+        [Fact]
+        public void ExportData_FramesFillWholeFiles_WritesEveryFrame()
+        {
+            string folder = FaultRecordTests.TestFolder("export-whole");
+            Assert.True(DBMethod.CreateDBAndTable(folder));
+            using (SQLiteConnection conn = new SQLiteConnection(PublicAPI.DBURL))
+            {
+                conn.Open();
+                SQLiteCommand cmd = conn.CreateCommand();
+                cmd.CommandText = "with recursive n(x) as (select 1 union all select x + 1 from n where x < @rows) "
+                    + "insert into ExportRHSODU_Table (FrameNo, mDateTime) select x, @time from n";
+                cmd.Parameters.AddWithValue("@rows", 10000);
+                cmd.Parameters.AddWithValue("@time", "2026-01-05T09:30:00");
+                cmd.ExecuteNonQuery();
+            }
+            // as S_ExportFileFrm's Export with only ODU ticked, CSV and the records' time
+            ExportFiles.strODUTableName = "ExportRHSODU_Table";
+            PubParameterUnit.G_EXtypesODU = "odu";
+            PubParameterUnit.G_EXtypesIDU = "";
+            PubParameterUnit.G_EXtypesMS = "";
+            PubParameterUnit.G_EXformatCSV = "csv";
+            PubParameterUnit.G_EXformatEXCEL = "";
+            PubParameterUnit.G_EXTimeSTART = PubParameterUnit.G_EXTimeEND = "2026-01-05T09:30:00";
+            PubParameterUnit.G_EXPath = folder;
+
+            new ExportFiles().exportFileDele("");
+
+            Assert.Equal(LanguageUnit.GetLanguageErrorMessage("4001"), UiWait.MessageBoxText(60000));
+            string file = Directory.GetFiles(folder, "ExportRHSODU_Table-*-1.csv").Single();
+            Assert.Equal(10001, File.ReadAllLines(file).Length);
         }
 
         /// <summary>
@@ -123,6 +164,8 @@ namespace UnitTests
                 Assert.Equal("Item", cells[0]);
                 Assert.Equal("Last fault code", table.Rows[0]["item"]);
                 Assert.Equal("Te-Tes", table.Rows[1]["item"]);
+                // the indoor SH average row: the stand-in's IDUs give T2B 12 - T2A 6
+                Assert.Equal("6.0", table.Rows[9]["result_value"]);
                 Assert.All(cells.Skip(1), c => Assert.Matches("=.*/[123]$", c));
                 Assert.False(PubParameterUnit.G_Diagnosis_Flag);
                 Assert.Equal("正在诊断...", runningText);
