@@ -1,5 +1,5 @@
 // Stand-in for the Iocomp plotting library (commercial, not served): only the members plotW uses.
-// The enum values plotW sets (plotW.2.cs, plotW.4.cs, which both have `using Iocomp.Types;`).
+// The enum values plotW sets (plotW.YAxisMenu.cs, plotW.MoveParametersCursor.cs, which both have `using Iocomp.Types;`).
 namespace Iocomp.Types
 {
     /// <summary>Line style of the Y axis grid lines.</summary>
