@@ -6,7 +6,7 @@ root=$(cd "$(dirname "$0")/.." && pwd)
 cd "$root"
 # The UI once more with WPF defined (MainFrm's popup lines), into a scratch folder: it must compile.
 wpf=$(mktemp -d)
-dotnet build 007_UI/UI.csproj -nologo -v q -p:WPF=true -p:OutputPath=$wpf/out/ -p:IntermediateOutputPath=$wpf/obj/ || exit 1
+dotnet build UI/UI.csproj -nologo -v q -p:WPF=true -p:OutputPath=$wpf/out/ -p:IntermediateOutputPath=$wpf/obj/ || exit 1
 rm -rf "$wpf"
 dotnet build VRFService.sln -nologo -v q || exit 1
 if [ -z "${DISPLAY:-}" ]; then
