@@ -146,10 +146,7 @@ namespace BLL
                 // The tick count is reset here, so the next search starts its five-minute window
                 // from zero.
                 timertickCount = 0;
-                // 依序數排序
-                var aa = from o in lstAllInfo orderby Convert.ToInt32(o.MSNumber) select o;
-
-                // The sorted query aa is not used here, so rows are inserted in discovery order.
+                // Rows are inserted in discovery order.
                 foreach (MSTubeInfo m in lstAllInfo)
                 {
                     // 定义插入datatable数据行
@@ -244,11 +241,11 @@ namespace BLL
                     PubParameterUnit.G_MSCommand_Flag = 3;
 
                     // 依序數排序
-                    var aa = from o in lstAllInfo orderby Convert.ToInt32(o.MSNumber) select o;
+                    var lstSortedInfo = from o in lstAllInfo orderby Convert.ToInt32(o.MSNumber) select o;
 
                     // Systems are processed in MSNumber order; a non-numeric MSNumber throws here
                     // and ends the whole check.
-                    foreach (MSTubeInfo m in aa)
+                    foreach (MSTubeInfo m in lstSortedInfo)
                     {
                         // 檢查端口是否還開著
                         if (!clsPortFilter.funCheckOpenPortByMS())
