@@ -517,8 +517,8 @@ namespace BLL {
                             rbSystem.SilentState = "";
                             // High pressure is stored in tenths and low pressure in hundredths, so
                             // a raw 25 gives 2.5 and a raw 85 gives 0.85.
-                            rbSystem.SystemHP = Math.Round((double)(((double)byteSystem[0x11]) / 10.0), 2).ToString();
-                            rbSystem.SystemLP = Math.Round((double)(((double)byteSystem[20]) / 100.0), 2).ToString();
+                            rbSystem.SystemHP = Math.Round(byteSystem[0x11] / 10.0, 2).ToString();
+                            rbSystem.SystemLP = Math.Round(byteSystem[20] / 100.0, 2).ToString();
                             rbSystem.T2AAverage = funGetTempM2A50Fa((float)byteSystem[9]).ToString();
                             rbSystem.T2BAverage = funGetTempM2A50Fa((float)byteSystem[8]).ToString();
                             rbSystem.T4 = funGetTempByType(funGetTempM2A50((float)byteSystem[0x15])).ToString();
@@ -560,7 +560,7 @@ namespace BLL {
                         xdlSystem.T4 = funGetTempByType(funGetTempM2A50((float)byteSystem[0x15])).ToString();
                         xdlSystem.Tc = "";
                         xdlSystem.TotalTon = byteSystem[0x16].ToString();
-                        xdlSystem.SystemHP = Math.Round((double)(((double)byteSystem[0x11]) / 10.0), 2).ToString();
+                        xdlSystem.SystemHP = Math.Round(byteSystem[0x11] / 10.0, 2).ToString();
                         xdlSystem.Type = PubParameterUnit.listOutType.SingleOrDefault<Languages>(p => p.Code == "3").Name;
                     }
                 } catch (Exception exception) {
@@ -594,7 +594,7 @@ namespace BLL {
                                 intHEXStep++;
                             }
                             rhsOutDoor.HEXStep = intHEXStep.ToString();
-                            rhsOutDoor.HP = funGetPsByUnitType((float)Math.Round((double)(((double)byteODU[0x16]) / 10.0), 2)).ToString();
+                            rhsOutDoor.HP = funGetPsByUnitType((float)Math.Round(byteODU[0x16] / 10.0, 2)).ToString();
                             rhsOutDoor.INQty = strQtyIDUON;
                             rhsOutDoor.INV1RPS = byteODU[0x1c].ToString();
                             rhsOutDoor.INV2RPS = byteODU[0x1d].ToString();
@@ -612,7 +612,7 @@ namespace BLL {
                             } else {
                                 rhsOutDoor.INV3RPS = "0";
                             }
-                            rhsOutDoor.LP = funGetPsByUnitType((float)Math.Round((double)(((double)byteODU[0x17]) / 100.0), 2)).ToString();
+                            rhsOutDoor.LP = funGetPsByUnitType((float)Math.Round(byteODU[0x17] / 100.0, 2)).ToString();
                             rhsOutDoor.Mode = strMode;
                             rhsOutDoor.Modechangesignal = strModeChangeSignal;
                             rhsOutDoor.NightSilent = funGetByteBit(byteODU[0x1a], 7).ToString();
@@ -728,11 +728,11 @@ namespace BLL {
                                 ErrorCode = "0" + dictionary[0].strODUFault,
                                 Fan1 = byteODU[0x20].ToString(),
                                 Fan2 = byteODU[0x21].ToString(),
-                                HP = funGetPsByUnitType((float)Math.Round((double)(((double)byteODU[0x16]) / 10.0), 2)).ToString(),
+                                HP = funGetPsByUnitType((float)Math.Round(byteODU[0x16] / 10.0, 2)).ToString(),
                                 INQty = strQtyIDUON,
                                 INV1RPS = byteODU[0x1c].ToString(),
                                 INV2RPS = byteODU[0x1d].ToString(),
-                                LP = funGetPsByUnitType((float)Math.Round((double)(((double)byteODU[0x17]) / 100.0), 2)).ToString(),
+                                LP = funGetPsByUnitType((float)Math.Round(byteODU[0x17] / 100.0, 2)).ToString(),
                                 Mode = strMode,
                                 NightSilent = funGetByteBit(byteODU[0x1a], 7).ToString(),
                                 ODUDemand = byteODU[0x19].ToString(),
@@ -782,7 +782,7 @@ namespace BLL {
                                 ErrorCode = "0" + dictionary[0].strODUFault,
                                 Fan1 = byteODU[0x20].ToString(),
                                 Fan2 = byteODU[0x21].ToString(),
-                                HP = funGetPsByUnitType((float)Math.Round((double)(((double)byteODU[0x16]) / 10.0), 2)).ToString(),
+                                HP = funGetPsByUnitType((float)Math.Round(byteODU[0x16] / 10.0, 2)).ToString(),
                             };
                             if (funGetByteBit(byteODU[0x1b], 7) == 1) {
                                 // Bit 7 of byte 0x1B flags that the low seven bits hold the
@@ -831,9 +831,9 @@ namespace BLL {
                                 DateTime = dtTime.ToString("yyyy-MM-dd HH:mm:ss"),
                                 Address = byteMS[2].ToString(),
                                 EXV = ((byteMS[20] * 4)).ToString(),
-                                HP1 = PubMethodUnit.PressureConversion(E_Pressure.ExpansionValue, (double)Math.Round((double)(((double)byteMS[7]) / 10.0), 2)).ToString(),
-                                HP2 = PubMethodUnit.PressureConversion(E_Pressure.ExpansionValue, (double)Math.Round((double)(((double)byteMS[8]) / 10.0), 2)).ToString(),
-                                LP2 = PubMethodUnit.PressureConversion(E_Pressure.ExpansionValue, (double)Math.Round((double)(((double)byteMS[9]) / 100.0), 2)).ToString(),
+                                HP1 = PubMethodUnit.PressureConversion(E_Pressure.ExpansionValue, Math.Round(byteMS[7] / 10.0, 2)).ToString(),
+                                HP2 = PubMethodUnit.PressureConversion(E_Pressure.ExpansionValue, Math.Round(byteMS[8] / 10.0, 2)).ToString(),
+                                LP2 = PubMethodUnit.PressureConversion(E_Pressure.ExpansionValue, Math.Round(byteMS[9] / 100.0, 2)).ToString(),
                                 SVMC = funGetByteBit(byteMS[0x1c], 4).ToString(),
                                 SVME = funGetByteBit(byteMS[0x1c], 5).ToString(),
                                 SVP = funGetByteBit(byteMS[0x1c], 0).ToString(),
@@ -1083,7 +1083,7 @@ namespace BLL {
             if ((intFaultValue > 140) || (intFaultValue == 0)) {
                 return intFaultValue.ToString("x2");
             }
-            double dblGroup = Math.Floor((double)(((double)(intFaultValue - 1)) / 20.0));
+            double dblGroup = Math.Floor((intFaultValue - 1) / 20.0);
             int intIndex = (intFaultValue - 1) % 20;
             string[] arrLetters = strLetters.Split(new char[] { ',' });
             string[] arrDigits = strDigits.Split(new char[] { ',' });
