@@ -104,7 +104,6 @@ namespace DAL
             {
                 try
                 {
-                    // This connection is opened without SetPassword, unlike the one in InsertRec.
                     using (SQLiteConnection conn = new SQLiteConnection(G_DBConnStr))
                     {
                         try
@@ -875,9 +874,7 @@ namespace DAL
                         try
                         {
 
-                            // SetPassword must come before Open for the password to apply when the
-                            // connection opens.
-                            conn.SetPassword(G_DBPwd);//设置数据库密码
+                            // Opened without a password, as CreateTable and the queries open the file.
                             conn.Open();
                             // The whole statement text runs inside one transaction. If the text
                             // holds several statements and any one of them fails, Commit is never

@@ -65,5 +65,24 @@ namespace UnitTests
                 DeviceStandIn.Stop();
             }
         }
+
+        [Fact]
+        public void InsertRec_WritesIntoTheDatabaseThatCreateDBAndTableMade()
+        {
+            string dbUrl = PublicAPI.DBURL, connection = DBMethod.G_DBConnStr;
+            try
+            {
+                // As the monitor's start does: a new recording file with its tables, opened plainly.
+                Assert.True(DBMethod.CreateDBAndTable(Application.StartupPath));
+                Assert.True(DBMethod.InsertRec("insert into ConfigTree_Table(system_model, address) values('ODU', 104)"));
+                DataTable table = DBMethod.QueryRec("select system_model, address from ConfigTree_Table");
+                Assert.Equal("ODU 104", table.Rows[0][0] + " " + table.Rows[0][1]);
+            }
+            finally
+            {
+                PublicAPI.DBURL = dbUrl;
+                DBMethod.G_DBConnStr = connection;
+            }
+        }
     }
 }
