@@ -11,7 +11,6 @@ namespace DAL
     {
         public static String G_DBName;//数据库名称
         public static String G_DBConnStr;//数据库连接字符串
-        private static String G_DBPwd = "<db-password>";//数据库密码
         private static SQLiteConnection ConnStr;
         #region 创建数据库和表
         /// <summary>
